@@ -12,9 +12,9 @@ using System.Management;
 using System.Windows.Threading;
 using System.Text.RegularExpressions;
 
-using GlobalVariable;
-using ScheVariable;
-using XMLFunc;
+using jGlobalVariable;
+using jScheVariable;
+using jXMLFunc;
 
 namespace TELSANIX
 {

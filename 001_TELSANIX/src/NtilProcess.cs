@@ -2,14 +2,14 @@ using System;
 using System.Diagnostics;  // Debugger
 using System.Linq;
 
-using RalbeVio;  // 201509
-using ScheVariable;
-using GlobalVariable;
+using jRalbeVio;  // 201509
+using jScheVariable;
+using jGlobalVariable;
 
 using System.Globalization;
 using System.Windows; // MessageBox
 using System.Text.RegularExpressions;
-using XMLFunc;
+using jXMLFunc;
 
 namespace TELSANIX
 {

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using GlobalVariable;
-using XMLFunc;
+using jGlobalVariable;
+using jXMLFunc;
 
 namespace TELSANIX
 {

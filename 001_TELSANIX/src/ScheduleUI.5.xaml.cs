@@ -1,10 +1,10 @@
-using GlobalVariable;
+using jGlobalVariable;
 using Microsoft.Win32;
-using ScheVariable;
+using jScheVariable;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using XMLFunc;
+using jXMLFunc;
 
 namespace TELSANIX
 {

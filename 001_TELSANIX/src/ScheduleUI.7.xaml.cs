@@ -1,8 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using GlobalVariable;
-using ScheVariable;
+using jGlobalVariable;
+using jScheVariable;
 
 namespace TELSANIX {
     public partial class ScheduleUI : Window{

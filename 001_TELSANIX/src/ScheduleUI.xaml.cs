@@ -3,10 +3,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 
-using RalbeVio;
-using GlobalVariable;
-using XMLFunc;
-using ScheVariable;
+using jRalbeVio;
+using jGlobalVariable;
+using jXMLFunc;
+using jScheVariable;
 
 namespace TELSANIX
 {

@@ -5,8 +5,8 @@ using System.Windows.Input;
 
 using System.Xml.Serialization;
 
-using GlobalVariable;
-using ScheVariable;
+using jGlobalVariable;
+using jScheVariable;
 
 namespace TELSANIX
 {

@@ -11,9 +11,7 @@ using jRalbeVio;
 using jScheVariable;
 
 using jXMLFunc;
-using jCameraFunc;
 
-using jCamVAOverlapClass;
 
 namespace TELSANIX
 {

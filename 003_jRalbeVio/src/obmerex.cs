@@ -2,14 +2,14 @@ namespace jRalbeVio
 {
     /// <summary>
     /// Every field is static, so the struct is never instantiated to hold data: all code reads and
-    /// writes one shared copy, and copying a obmerex value carries nothing with it. The array
+    /// writes one shared copy, and copying a ntil value carries nothing with it. The array
     /// fields stay null until something assigns them, so check for null before indexing or reading
     /// Length. The ushort and byte counters wrap to zero past 65535 and 255 in the default
     /// unchecked context. nAlertCamIdx is a signed int because -1 marks that no alert camera is
     /// selected; test for it before using the value as an index. bAdmin starts true, so admin level
     /// is on until something clears it.
     /// </summary>
-    public struct obmerex
+    public struct ntil
     {
         /// <summary>
         /// array data of getall regex string (hide)
