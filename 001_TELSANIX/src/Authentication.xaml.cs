@@ -262,6 +262,7 @@ namespace TELSANIX
                 {
  
                     WEP_Authenticate();
+                    _bConfirm = true;
                     this.Visibility = Visibility.Hidden;
 
                     GC.Collect();

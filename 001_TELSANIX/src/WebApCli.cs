@@ -146,7 +146,7 @@ namespace TELSANIX
         public WebApCli(string strSsid,string strPwd,string strAuthALG,string strCipherALG,ushort nChannel) 
         {
             Boolean bRet;
-            IPAddress ipAddress = IPAddress.Parse("10.10.10.254");
+            IPAddress ipAddress = IPAddress.Parse(jGlobalVariable.gv.strCameraIP);
 
             IPEndPoint remoteEP = new IPEndPoint(ipAddress, 80);
 
@@ -181,7 +181,7 @@ namespace TELSANIX
                 if (((strAuthALG == "WPAPSK") && (strCipherALG == "TKIP")) || ((strAuthALG == "WPA2PSK") && (strCipherALG == "AES"))) nAllLength = 189 + strPwd.Length + (strSsid.Length * 2);
                 if ((strAuthALG == "WPAPSK") && (strCipherALG == "AES")) nAllLength = 188 + strPwd.Length + (strSsid.Length * 2);
                 if ((strAuthALG == "open") && (strCipherALG == "WEP")) nAllLength = 242 + (strPwd.Length*4) + (strSsid.Length * 2);
-                if ((strAuthALG == "open") && (strCipherALG == "none")) nAllLength = 197;
+                if ((strAuthALG == "open") && (strCipherALG == "none")) nAllLength = 173 + (strSsid.Length * 2);
                 if(nChannel >= 10) nAllLength = nAllLength + 1;
                 
                 string sSendPostInfo = "POST /goform/wirelessApcli HTTP/1.1\r\n" +

@@ -936,14 +936,13 @@ namespace TELSANIX
 					break;
 				case 1:
 
+					_bMatchNewTELSANIXSsid = true;
 					if (jGlobalVariable.UserDefineFuc.CheckProfileList(this._GUID, _strSsid) == false)
 					{
-						_bMatchNewTELSANIXSsid = false;
 						_bNoProNoCam = true;
 					}
 					else
 					{
-						_bMatchNewTELSANIXSsid = false;
 						_bHasProNoCam = true;
 					}
 					

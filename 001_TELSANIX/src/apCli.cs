@@ -31,8 +31,8 @@ namespace TELSANIX
                 encout = asciival.GetBytes(strWebAcc + ":" + strWebPwd);
                 string base64 = Convert.ToBase64String(encout);
 
-                // Content-Length is precomputed: a constant for the fixed form text plus, in
-                // secured modes, the key once (four times for WEP) and the SSID twice. Example:
+                // Content-Length is precomputed: a constant for the fixed form text plus the SSID
+                // twice and, in secured modes, the key once (four times for WEP). Example:
                 // WPA2PSK/AES, 8-character key, 5-character SSID, channel 6 gives 189 + 8 + 10 =
                 // 207.
                 int nlen = 235;
@@ -46,7 +46,7 @@ namespace TELSANIX
                 if (strAuthALG == "open" && strCipherALG == "WEP")
                     nlen = 242 + strPwd.Length * 4 + strSsid.Length * 2;
                 if (strAuthALG == "open" && strCipherALG == "none")
-                    nlen = 197;
+                    nlen = 173 + strSsid.Length * 2;
                 // The constants assume a one-digit channel.
                 if (nChannel >= 10) nlen++;
 

@@ -43,6 +43,7 @@ namespace jGlobalVariable
         public static string strCamRealTime, strMainBoardVer, strWifiBoardVer, strWebAcc, strWebPwd, strRouterSignal,
                              strSnapPhotoFile, strNtilMsgCallBack, strNtilDLCallBack, strNtilFpsCallBack;
         public static bool bWinActivated, bAltF4, bDlgExit;
+        public static string strCameraIP = "10.10.10.254";  //攝影機固定位址 (WebApCli 連線)
     }
 
     /// <summary>
