@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Threading;
 
 namespace jGlobalVariable
@@ -30,7 +29,10 @@ namespace jGlobalVariable
             return false;
         }
 
-        private static string RunTool(string strFile, string strArgs)
+        /// <summary>
+        /// Runs the tool, waits for it, and gives its output a line an element.
+        /// </summary>
+        private static string[] RunTool(string strFile, string strArgs)
         {
             using (Process p = new Process())
             {
@@ -42,7 +44,7 @@ namespace jGlobalVariable
                 p.Start();
                 string strOutput = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
-                return strOutput;
+                return strOutput.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
             }
         }
 
@@ -64,9 +66,7 @@ namespace jGlobalVariable
         /// </summary>
         public static string EnumerateWifiInterfaces()
         {
-            StringReader reader = new StringReader(RunTool("netsh", "wlan show interfaces"));
-            string line = null;
-            while ((line = reader.ReadLine()) != null)
+            foreach (string line in RunTool("netsh", "wlan show interfaces"))
             {
                 if (line.Trim().StartsWith("GUID"))
                     return ValueOf(line).Trim('{', '}');
@@ -79,10 +79,8 @@ namespace jGlobalVariable
         /// </summary>
         public static bool CheckWifiSsidMatchCamId(int nCamListIdx, string strGuid)
         {
-            StringReader reader = new StringReader(RunTool("netsh", "wlan show interfaces"));
-            string line = null;
             bool bThisInterface = false;
-            while ((line = reader.ReadLine()) != null)
+            foreach (string line in RunTool("netsh", "wlan show interfaces"))
             {
                 string strLine = line.Trim();
                 if (strLine.StartsWith("GUID"))
@@ -99,10 +97,8 @@ namespace jGlobalVariable
         /// </summary>
         public static string CheckScanAroundWifiSsidMatchCamId(int nCamListIdx, string strGuid)
         {
-            StringReader reader = new StringReader(RunTool("wlan.exe", "gvl " + strGuid));
-            string line = null;
             string strFound = null;
-            while ((line = reader.ReadLine()) != null)
+            foreach (string line in RunTool("wlan.exe", "gvl " + strGuid))
             {
                 if (strFound == null)
                 {
@@ -133,9 +129,7 @@ namespace jGlobalVariable
         /// </summary>
         public static bool CheckProfileList(string strGuid, string strSsid)
         {
-            StringReader reader = new StringReader(RunTool("netsh", "wlan show profiles"));
-            string line = null;
-            while ((line = reader.ReadLine()) != null)
+            foreach (string line in RunTool("netsh", "wlan show profiles"))
             {
                 if (line.Contains("Profile") && line.Contains(":") && ValueOf(line) == strSsid)
                     return true;
@@ -179,10 +173,8 @@ namespace jGlobalVariable
         public static void GetRouterChannelValue(string strGuid, byte ucCount)
         {
             gv.nWifiChannel = new ushort[128];
-            StringReader reader = new StringReader(RunTool("netsh", "wlan show networks mode=bssid"));
-            string line = null;
             string strSsid = null;
-            while ((line = reader.ReadLine()) != null)
+            foreach (string line in RunTool("netsh", "wlan show networks mode=bssid"))
             {
                 string strLine = line.Trim();
                 if (strLine.StartsWith("SSID"))
