@@ -545,11 +545,11 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
             jGlobalVariable.gv.strAlertCamName[0] = jGlobalVariable.gv.strCamName[uTmp];
 
 
-            // With auto-live off, an alert is written to file here unless live view is already
-            // running and the caller passed true.
+            // With auto-live off, a motion-start alert (false) is written to file here; the caller
+            // writes a camera alert (true).
             if (!jGlobalVariable.ConfStruct.bIntruderAutoLive)
             {               
-                if ((!bFlag) || (!jGlobalVariable.gv.bLiving))
+                if (!bFlag)
                     _IntruDlg.AlertWriteToFile(1);
 
                 jRalbeVio.ntil.bAlertListNoted = false;

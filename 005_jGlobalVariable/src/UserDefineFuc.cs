@@ -139,7 +139,7 @@ namespace jGlobalVariable
 
         public static void wlanDisconn(string strGuid)
         {
-            RunTool("wlan.exe", "disc " + strGuid);
+            RunTool("wlan.exe", "dc " + strGuid);
         }
 
         /// <summary>
