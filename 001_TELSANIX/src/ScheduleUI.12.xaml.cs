@@ -283,9 +283,11 @@ namespace TELSANIX
 
         protected override void OnMouseLeftButtonDown(MouseButtonEventArgs e)
         {
-            // Any left press that reaches the window, outside a control that handles it, starts a
-            // drag. DragMove needs the left button held down, which is true inside this handler.
-            this.DragMove();
+            // A left press that reaches the window starts a drag, except on a schedule label, whose
+            // MouseLeftButtonUp handler DragMove would swallow. DragMove needs the left button held
+            // down, which is true inside this handler.
+            if (!(e.Source is Label))
+                this.DragMove();
         }
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
