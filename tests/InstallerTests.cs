@@ -23,8 +23,7 @@ namespace TELSANIX.Tests
             Environment.SetEnvironmentVariable("AppData", strAppData);
             // Windows always has this key; Mono's fresh registry lacks it, so it is made as the host would have it.
             Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer").Close();
-            using (RegistryKey run = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
-                run.DeleteValue("EZ-SEE", false);
+            DeleteRunValue();
             try
             {
                 PassData.Installer objInstaller = new PassData.Installer();
@@ -44,7 +43,15 @@ namespace TELSANIX.Tests
             {
                 Environment.SetEnvironmentVariable("AppData", strOldAppData);
                 Directory.Delete(strAppData, true);
+                // Install keeps a Run value that is there, so none is left for the next run.
+                DeleteRunValue();
             }
+        }
+
+        private static void DeleteRunValue()
+        {
+            using (RegistryKey run = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
+                run.DeleteValue("EZ-SEE", false);
         }
     }
 }
