@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Configuration.Install;
 using System.IO;
+using System.Text;
 using Microsoft.Win32;
 using Xunit;
 
@@ -17,7 +18,7 @@ namespace TELSANIX.Tests
             Directory.CreateDirectory(strFolder);
             string[] strFiles = { "cams.xml", "config.xml", "alert5.xml" };
             foreach (string strFile in strFiles)
-                File.WriteAllText(Path.Combine(strFolder, strFile), "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>\n<Root>\n<a>" + strFile + "</a>\n</Root>\n");
+                File.WriteAllText(Path.Combine(strFolder, strFile), "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>\n<Root>\n<a>Caméra " + strFile + "</a>\n</Root>\n", Encoding.GetEncoding("ISO-8859-1"));
 
             string strOldAppData = Environment.GetEnvironmentVariable("AppData");
             Environment.SetEnvironmentVariable("AppData", strAppData);
@@ -34,10 +35,10 @@ namespace TELSANIX.Tests
                 foreach (string strFile in strFiles)
                 {
                     string[] strLines = File.ReadAllLines(Path.Combine(strFolder, strFile));
-                    Assert.Equal(new[] { "<?xml version=\"1.0\" encoding=\"UTF-8\"?>", "<Root>", "<a>" + strFile + "</a>", "</Root>" }, strLines);
+                    Assert.Equal(new[] { "<?xml version=\"1.0\" encoding=\"UTF-8\"?>", "<Root>", "<a>Caméra " + strFile + "</a>", "</Root>" }, strLines);
                 }
                 using (RegistryKey run = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
-                    Assert.Equal("/opt/EZ-SEE/EZ-SEE.exe -s", run.GetValue("EZ-SEE"));
+                    Assert.Equal("\"/opt/EZ-SEE/EZ-SEE.exe\" -s", run.GetValue("EZ-SEE"));
             }
             finally
             {

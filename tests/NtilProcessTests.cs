@@ -37,6 +37,30 @@ namespace TELSANIX.Tests
         }
 
         [Fact]
+        public void GetAllReplyWithUnsetClock_UsesLocalTime()
+        {
+            ntil.bStopLive = false;
+            _Ntil.Reset();
+            string str = "TalitorCMD_GetALL_PARAM:" + "010201020112" + "00000000000000" + "01020304" + "3C1E64" + "05060708" + "Cam-One" + "1";
+
+            _Ntil.NtilMsgCBFunc(str, "0");
+
+            Assert.Equal(" (DateTime format error!)", _Ntil._strError);
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), gv.strCamRealTime.Substring(0, 8));
+        }
+
+        [Fact]
+        public void WifiInfo_SignalIsTokenBeforeNext11AfterStationSsid()
+        {
+            _Ntil.Reset();
+            _Ntil.NtilMsgCBFunc("TalitorCMD_GetApCliSsid:Home11\n", "0");
+
+            _Ntil.NtilMsgCBFunc("TalitorCMD_GetWifiInfo:" + "Other  42  11b\nHome11  75  11n", "0");
+
+            Assert.Equal("75", gv.strRouterSignal);
+        }
+
+        [Fact]
         public void ScheduleReply_FillsStatusWords()
         {
             sche.bGetParamEnd = false;
@@ -87,6 +111,11 @@ namespace TELSANIX.Tests
             _Ntil.NtilMsgCBFunc(str.Replace("12345678", "87654321"), "0");
 
             Assert.Equal(new[] { "busy", "12345678" + strTail.Replace('\t', ' '), null, null }, ntil.strCmdAlertStart);
+
+            // With all four slots taken the alert is dropped.
+            ntil.strCmdAlertStart[2] = ntil.strCmdAlertStart[3] = "busy";
+            _Ntil.NtilMsgCBFunc(str, "0");
+            Assert.Equal(new[] { "busy", "12345678" + strTail.Replace('\t', ' '), "busy", "busy" }, ntil.strCmdAlertStart);
         }
     }
 }

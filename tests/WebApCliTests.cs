@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading.Tasks;
 using jGlobalVariable;
@@ -42,6 +43,7 @@ namespace TELSANIX.Tests
         [Theory]
         [InlineData("EZ-HOME-AP", "", "open", "none", "&apcli_mode=OPEN&apcli_enc=NONE&apcli_channel=6")]
         [InlineData("HomeNet", "12345678", "WPA2PSK", "AES", "&apcli_wpapsk=12345678&")]
+        [InlineData("Tom&Jerry", "p+w%d=&12", "WPA2PSK", "AES", "&apcli_wpapsk=p%2Bw%25d%3D%2612&")]
         public void Post_CarriesLoginSsidKeyAndRightLength(string strSsid, string strPwd, string strAuth, string strCipher, string strKeyField)
         {
             gv.strCameraIP = "127.0.0.1";
@@ -62,15 +64,61 @@ namespace TELSANIX.Tests
                 string strBody = strRequest.Substring(nEnd + 4).TrimEnd('\r', '\n');
 
                 Assert.StartsWith("POST /goform/wirelessApcli HTTP/1.1\r\n", strHeaders);
-                Assert.Contains("\r\nAuthorization: Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("admin:pass1234")) + "=", strHeaders + "\r\n");
+                Assert.Contains("\r\nAuthorization: Basic " + Convert.ToBase64String(Encoding.ASCII.GetBytes("admin:pass1234")) + "\r\n", strHeaders + "\r\n");
                 Assert.Contains("\r\nContent-Length: " + strBody.Length + "\r\n", strHeaders + "\r\n");
-                Assert.StartsWith("selectedSSID=" + strSsid + "&", strBody);
-                Assert.Contains("&apcli_ssid=" + strSsid + "&", strBody);
+                Assert.StartsWith("selectedSSID=" + WebUtility.UrlEncode(strSsid) + "&", strBody);
+                Assert.Contains("&apcli_ssid=" + WebUtility.UrlEncode(strSsid) + "&", strBody);
                 Assert.Contains(strKeyField, strBody);
             }
             finally
             {
                 listener.Stop();
+                gv.strCameraIP = "10.10.10.254";
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void PostAndDrop()
+        {
+            new WebApCli("HomeNet", "12345678", "WPA2PSK", "AES", 6);
+        }
+
+        [Fact]
+        public void NextPost_WorksAfterAnInstanceIsFinalized()
+        {
+            gv.strCameraIP = "127.0.0.1";
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 80);
+            listener.Start();
+            try
+            {
+                Task<string> tRequest = Task.Run(() => ReadRequest(listener));
+                PostAndDrop();
+                Assert.True(tRequest.Wait(10000));
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+
+                tRequest = Task.Run(() => ReadRequest(listener));
+                new WebApCli("HomeNet", "12345678", "WPA2PSK", "AES", 6).DisConnetWebApCli();
+                Assert.True(tRequest.Wait(10000));
+            }
+            finally
+            {
+                listener.Stop();
+                gv.strCameraIP = "10.10.10.254";
+            }
+        }
+
+        [Fact]
+        public void RefusedConnection_ReturnsWithoutSending()
+        {
+            // Nothing listens on this machine's port 80 here.
+            gv.strCameraIP = "127.0.0.1";
+            try
+            {
+                new WebApCli("HomeNet", "12345678", "WPA2PSK", "AES", 6).DisConnetWebApCli();
+            }
+            finally
+            {
                 gv.strCameraIP = "10.10.10.254";
             }
         }

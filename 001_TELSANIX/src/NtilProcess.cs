@@ -119,9 +119,9 @@ namespace TELSANIX
                 if (Regex.IsMatch(str.Substring(38, 14), "[A-Fa-f0-9]"))
                 {
                     // The year is two bytes, low byte first: "E507" at offset 36 is read as "07E5"
-                    // = 2021. Month to second are one hex byte each, padded to two digits, giving
-                    // yyyyMMddHHmmss; 0x0C becomes "12".
-                    strDate = int.Parse(str.Substring(38, 2) + str.Substring(36, 2), System.Globalization.NumberStyles.HexNumber).ToString() +
+                    // = 2021, padded to four digits. Month to second are one hex byte each, padded
+                    // to two digits, giving yyyyMMddHHmmss; 0x0C becomes "12".
+                    strDate = int.Parse(str.Substring(38, 2) + str.Substring(36, 2), System.Globalization.NumberStyles.HexNumber).ToString().PadLeft(4, '0') +
                                  int.Parse(str.Substring(40, 2), System.Globalization.NumberStyles.HexNumber).ToString().PadLeft(2, '0') +
                                  int.Parse(str.Substring(42, 2), System.Globalization.NumberStyles.HexNumber).ToString().PadLeft(2, '0') +
                                  int.Parse(str.Substring(44, 2), System.Globalization.NumberStyles.HexNumber).ToString().PadLeft(2, '0') +
@@ -179,7 +179,7 @@ namespace TELSANIX
                 jGlobalVariable.gv.nCameraMode = (byte)((jGlobalVariable.gv.ucParamCollection >> 4) & 0x0001);
                 if (Regex.IsMatch(str.Substring(38, 14), "[A-Fa-f0-9]"))
                 {
-                    strDate = int.Parse(str.Substring(38, 2) + str.Substring(36, 2), System.Globalization.NumberStyles.HexNumber).ToString() +
+                    strDate = int.Parse(str.Substring(38, 2) + str.Substring(36, 2), System.Globalization.NumberStyles.HexNumber).ToString().PadLeft(4, '0') +
                                  int.Parse(str.Substring(40, 2), System.Globalization.NumberStyles.HexNumber).ToString().PadLeft(2, '0') +
                                  int.Parse(str.Substring(42, 2), System.Globalization.NumberStyles.HexNumber).ToString().PadLeft(2, '0') +
                                  int.Parse(str.Substring(44, 2), System.Globalization.NumberStyles.HexNumber).ToString().PadLeft(2, '0') +
@@ -277,10 +277,11 @@ namespace TELSANIX
                 if (tmp.Contains(_strApCliSsid)) bChk = true;
                 if (bChk)
                 {
-                    if (tmp.Contains("11"))
+                    if (strCheckSingle != null && tmp.Contains("11"))
                     {
                         // The signal is the last two characters of the token before the first one
-                        // containing "11". If no token contains it, the stored signal is kept.
+                        // after the SSID's own token containing "11". If no token contains it, the
+                        // stored signal is kept.
                         jGlobalVariable.gv.strRouterSignal = strCheckSingle.Substring(strCheckSingle.Length - 2, 2);
                         // Only two digits are sent, so a full 100 arrives as "00".
                         if (jGlobalVariable.gv.strRouterSignal == "00") jGlobalVariable.gv.strRouterSignal = "100";
@@ -466,10 +467,11 @@ namespace TELSANIX
                         {
                             jRalbeVio.ntil.bRebootAlertPass = true; // 201809
                         }
-                        // The alert goes into the first null one of the four slots. Readers free a
-                        // slot by setting it back to null.
+                        // The alert goes into the first null one of the four slots; with all four
+                        // taken it is dropped. Readers free a slot by setting it back to null.
                         int findIndex = Array.FindIndex(jRalbeVio.ntil.strCmdAlertStart, i => i == null);
-                        jRalbeVio.ntil.strCmdAlertStart[findIndex] = sub.Substring(14, sub.Length - 14);
+                        if (findIndex >= 0)
+                            jRalbeVio.ntil.strCmdAlertStart[findIndex] = sub.Substring(14, sub.Length - 14);
                     }
                 }
                 else if (str.Contains("CAMERA_MDSTART") && jGlobalVariable.ConfStruct.bIntruderAlert) // 20180118

@@ -38,12 +38,11 @@ namespace TELSANIX
 	            if (bytesRead > 0) {
 		            // There might be more data, so store the data received so far.
 		            state.sb.Append(Encoding.ASCII.GetString(state.buffer,0,bytesRead));
+                    strRsp  = Encoding.UTF8.GetString(state.buffer, 0, bytesRead);
 
-		            // Get the rest of the data.
+		            // Get the rest of the data, once this chunk is decoded.
 		            client.BeginReceive(state.buffer,0,TcpStateObject.BufferSize,0,
                         new AsyncCallback(ReceiveCallback), state);  
-
-                    strRsp  = Encoding.UTF8.GetString(state.buffer, 0, bytesRead);
                     
 	            } else {
 		            // All the data has arrived; put it in response.
@@ -120,13 +119,13 @@ namespace TELSANIX
         private Mutex  mutApCli = new Mutex(false);
 
         /// <summary>
-        /// Closes the socket only if DisConnetWebApCli has not already done so.
+        /// Closes the socket only if DisConnetWebApCli has not already done so. The static events
+        /// stay open for the next instance.
         /// </summary>
         ~WebApCli() 
         {
             if (sock != null)
             {
-                connectDone.Close();
                 sock.Shutdown(SocketShutdown.Both);
                 sock.Close();
             }
@@ -156,12 +155,13 @@ namespace TELSANIX
 
             IAsyncResult result = sock.BeginConnect(remoteEP, new AsyncCallback(ConnectCallback), sock);
             // Waits up to 2 s for the callback, then up to 1.6 s on the result handle. That handle
-            // is signalled when the connect attempt completes, whether or not it succeeded.
+            // is signalled when the connect attempt completes, whether or not it succeeded, so
+            // the socket must also be connected.
             connectDone.WaitOne(2000);
 
             bRet = result.AsyncWaitHandle.WaitOne(1600, true);
             
-            if(bRet == true)
+            if(bRet == true && sock.Connected)
             {
                 // The receive is started before the request is sent.
                 Receive(sock);
@@ -169,6 +169,9 @@ namespace TELSANIX
                 // messages.
                 byte[] byteArray = Encoding.ASCII.GetBytes(jGlobalVariable.gv.strWebAcc + ":" + jGlobalVariable.gv.strWebPwd);
                 string sBase64 = System.Convert.ToBase64String(byteArray);
+                // The form values are URL-encoded first, so the lengths below count what is sent.
+                strSsid = WebUtility.UrlEncode(strSsid);
+                strPwd = WebUtility.UrlEncode(strPwd);
                 // Content-Length is computed by hand, and 235 is used when no auth and cipher pair
                 // matches. The SSID counts twice because it appears in selectedSSID and
                 // apcli_ssid. A WEP password counts four times because it fills four keys. A
@@ -195,12 +198,11 @@ namespace TELSANIX
                                        "Content-Length: " + nAllLength + "\r\n" +
                                        "Connection: Keep-Alive\r\n" +
                                        "Cache-Control: no-cache\r\n" +
-                                      "Authorization: Basic " + sBase64 + "=\r\n\r\n";
+                                      "Authorization: Basic " + sBase64 + "\r\n\r\n";
 
                 // WEP sends the password as all four keys with mode SHARED. "none" sends no key,
                 // with mode OPEN and enc NONE. Anything else sends apcli_wpapsk and passes the
-                // auth and cipher names through. Values are inserted as given, with no URL
-                // encoding.
+                // auth and cipher names through. SSID and password are inserted URL-encoded.
                 if (strCipherALG == "WEP") sSendPostInfo = sSendPostInfo +
                                     "selectedSSID=" + strSsid +
                                     "&apcli_default_key=1&apcli_key1=" + strPwd +

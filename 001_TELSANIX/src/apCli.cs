@@ -21,8 +21,13 @@ namespace TELSANIX
                 (true == jGlobalVariable.WinFuc.InternetCheckConnection("http://10.10.10.254", 1, 0)))
             {
                 System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient("10.10.10.254", 80);
-                // Returns without sending unless this PC's local address is on 10.10.10.x.
-                if (!client.Client.LocalEndPoint.ToString().Contains("10.10.10.")) return;
+                // Closes and returns without sending unless this PC's local address is on
+                // 10.10.10.x.
+                if (!client.Client.LocalEndPoint.ToString().Contains("10.10.10."))
+                {
+                    client.Close();
+                    return;
+                }
 
                 System.Net.Sockets.NetworkStream stream = client.GetStream();
                 System.Text.Encoding asciival = System.Text.Encoding.ASCII;
@@ -30,6 +35,9 @@ namespace TELSANIX
 
                 encout = asciival.GetBytes(strWebAcc + ":" + strWebPwd);
                 string base64 = Convert.ToBase64String(encout);
+                // The form values are URL-encoded first, so the counts below are of what is sent.
+                strSsid = System.Net.WebUtility.UrlEncode(strSsid);
+                strPwd = System.Net.WebUtility.UrlEncode(strPwd);
 
                 // Content-Length is precomputed: a constant for the fixed form text plus the SSID
                 // twice and, in secured modes, the key once (four times for WEP). Example:
@@ -62,10 +70,9 @@ namespace TELSANIX
                                  + "Content-Length: " + nlen + "\r\n"
                                  + "Connection: Keep-Alive\r\n"
                                  + "Cache-Control: no-cache\r\n"
-                                 + "Authorization: Basic " + base64 + "=\r\n\r\n";
+                                 + "Authorization: Basic " + base64 + "\r\n\r\n";
                  
-                // Values are inserted as given, without URL encoding, so the counts above are in
-                // characters.
+                // Values are inserted URL-encoded, as the counts above were taken.
                 if (strCipherALG == "WEP")
                      str1 += "selectedSSID=" + strSsid + "&apcli_default_key=1&apcli_key1=" + strPwd +
                              "&apcli_key1type=1&apcli_key2=" + strPwd + "&apcli_key2type=1&apcli_key3=" + strPwd +

@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.ComponentModel;
 using System.Configuration.Install;
 using System.IO;
+using System.Text;
 using Microsoft.Win32;
 
 namespace PassData
@@ -33,8 +34,7 @@ namespace PassData
         }
         private void Win7TakeOwn(String strPath)
         {
-            // Start returns at once and disposing the Process does not wait for exit, so takeown
-            // may still be running when the XML files are rewritten.
+            // Waits for takeown to finish, so icacls and the XML rewrites find the folder owned.
             using (Process p = new Process())
             {
                 p.StartInfo.Verb = "runas";
@@ -44,6 +44,7 @@ namespace PassData
                 p.StartInfo.Arguments = " /f \"" + strPath + "\" /r /d y";
                 p.StartInfo.UseShellExecute = false;
                 p.Start();
+                p.WaitForExit();
             }
         }
         private void Win7EnableInheritance(String strPath)
@@ -58,6 +59,7 @@ namespace PassData
                 p.StartInfo.Arguments = "\"" + strPath + @"\*.*"" /inheritance:e";
                 p.StartInfo.UseShellExecute = false;
                 p.Start();
+                p.WaitForExit();
             }
         }
         private void WriteCamXML(String strXmlFolder)
@@ -93,7 +95,7 @@ namespace PassData
                 if (strContents.Contains("ISO-8859-1"))
                 {
                     // Read the stream to a string
-                    StreamReader objStreamReader = new StreamReader(strFile);
+                    StreamReader objStreamReader = new StreamReader(strFile, Encoding.GetEncoding("ISO-8859-1"));
                     try
                     {
                         while (!objStreamReader.EndOfStream)
@@ -146,7 +148,7 @@ namespace PassData
                 if (strContents.Contains("ISO-8859-1"))
                 {
                     // Read the stream to a string
-                    StreamReader objStreamReader = new StreamReader(strFile);
+                    StreamReader objStreamReader = new StreamReader(strFile, Encoding.GetEncoding("ISO-8859-1"));
                     try
                     {
                         while (!objStreamReader.EndOfStream)
@@ -197,7 +199,7 @@ namespace PassData
                 if (strContents.Contains("ISO-8859-1"))
                 {
                     // Read the stream to a string
-                    StreamReader objStreamReader = new StreamReader(strFile);
+                    StreamReader objStreamReader = new StreamReader(strFile, Encoding.GetEncoding("ISO-8859-1"));
                     try
                     {
                         while (!objStreamReader.EndOfStream)
@@ -227,9 +229,9 @@ namespace PassData
             reg = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
             if (reg == null)
             {
-                // The CreateSubKey result is not kept. The key is reopened writable on the next
-                // line.
-                RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                // The CreateSubKey result is closed at once. The key is reopened writable on the
+                // next line.
+                RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
                 reg = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64).OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
             }
 	        
@@ -238,19 +240,21 @@ namespace PassData
                 // The older EZAlertUI entry is removed, so only the EZ-SEE entry starts the app.
                 if (reg.GetValue("EZAlertUI") != null)
                     reg.DeleteValue("EZAlertUI");
-                // Substring drops the last character of targetdir before appending the exe name.
-                // For example, "C:\App\\" becomes "C:\App\EZ-SEE.exe -s".
+                // Substring drops the last character of targetdir before appending the exe name,
+                // and the path is quoted, so a folder with spaces can't be cut short. For example,
+                // "C:\App\\" becomes "\"C:\App\EZ-SEE.exe\" -s".
                 Debugger.Log(0, "Debug", "#@ " + strTargetDir.Substring(0, strTargetDir.Length - 1) + "EZ-SEE.exe -s" + "\n"); //Output
                 // An EZ-SEE value that already exists is kept, even if it points to another path.
                 if (reg.GetValue("EZ-SEE") == null)
-	                reg.SetValue("EZ-SEE", strTargetDir.Substring(0, strTargetDir.Length-1) + "EZ-SEE.exe -s");
+	                reg.SetValue("EZ-SEE", "\"" + strTargetDir.Substring(0, strTargetDir.Length-1) + "EZ-SEE.exe\" -s");
+                reg.Close();
             }
 
 		    // same launch item in the 32-bit registry view
             reg = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
             if (reg == null)
             {
-                RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
+                RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run").Close();
                 reg = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
             }
 
@@ -260,18 +264,34 @@ namespace PassData
                     reg.DeleteValue("EZAlertUI");
                 Debugger.Log(0, "Debug", "#@ " + strTargetDir.Substring(0, strTargetDir.Length - 1) + "EZ-SEE.exe -s" + "\n"); //Output
                 if (reg.GetValue("EZ-SEE") == null)
-                    reg.SetValue("EZ-SEE", strTargetDir.Substring(0, strTargetDir.Length - 1) + "EZ-SEE.exe -s");
+                    reg.SetValue("EZ-SEE", "\"" + strTargetDir.Substring(0, strTargetDir.Length - 1) + "EZ-SEE.exe\" -s");
+                reg.Close();
             }
             if (RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32).OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Icons", true) == null)
             {
                 RegistryKey regCurrentUser;
                 regCurrentUser = RegistryKey.OpenBaseKey(RegistryHive.CurrentUser, RegistryView.Registry32);
                 regCurrentUser = regCurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Explorer", true);
-                regCurrentUser.CreateSubKey(@"Shell Icons");
+                regCurrentUser.CreateSubKey(@"Shell Icons").Close();
+                regCurrentUser.Close();
             }
             // Registry.SetValue writes per user. It sets value "29" to resource 196 of
             // imageres.dll.
             Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Shell Icons", "29", @"%systemroot%\system32\imageres.dll,196", RegistryValueKind.String);
+
+	        // kill running processes before their files are rewritten
+            Process[] processes = Process.GetProcessesByName("EZAlertUI");
+            if (processes.Length > 0)
+            {
+                foreach (Process process_hstel in processes)
+		            process_hstel.Kill();
+	        }
+            processes = Process.GetProcessesByName("EZ-SEE");
+            if (processes.Length > 0)
+            {
+                foreach (Process process_hstel in processes)
+		            process_hstel.Kill();
+	        }
 
 	        // change directory permission for files written later
             string strXmlFolder = Environment.ExpandEnvironmentVariables("%AppData%") + @"\EZ-SEE";
@@ -317,19 +337,6 @@ namespace PassData
                     WriteAlertXML(strXmlFolder);
 	        }
 
-	        // kill running processes
-            Process[] processes = Process.GetProcessesByName("EZAlertUI");
-            if (processes.Length > 0)
-            {
-                foreach (Process process_hstel in processes)
-		            process_hstel.Kill();
-	        }
-            processes = Process.GetProcessesByName("EZ-SEE");
-            if (processes.Length > 0)
-            {
-                foreach (Process process_hstel in processes)
-		            process_hstel.Kill();
-	        }
 	    
             // This call comes last, so any exception above stops the install before the base
             // installers run.
