@@ -332,12 +332,12 @@ namespace TELSANIX
             
             if (enctype == "none")
             {
-                securitystr = string.Format("<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\"><name>{0}</name><SSIDConfig><SSID><hex>{1}</hex><name>{0}</name></SSID></SSIDConfig><connectionType>ESS</connectionType><MSM><security><authEncryption><authentication>open</authentication><encryption>{3}</encryption><useOneX>false</useOneX></authEncryption></security></MSM></WLANProfile>", ssid, hexSsid, keyStr, enctype);
+                securitystr = string.Format("<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\"><name>{0}</name><SSIDConfig><SSID><hex>{1}</hex><name>{0}</name></SSID></SSIDConfig><connectionType>ESS</connectionType><MSM><security><authEncryption><authentication>open</authentication><encryption>{3}</encryption><useOneX>false</useOneX></authEncryption></security></MSM></WLANProfile>", System.Security.SecurityElement.Escape(ssid), hexSsid, keyStr, enctype);
             }
 
             if (enctype == "WEP")
             {
-                securitystr = string.Format("<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\"><name>{0}</name><SSIDConfig><SSID><hex>{1}</hex><name>{0}</name></SSID></SSIDConfig><connectionType>ESS</connectionType><MSM><security><authEncryption><authentication>open</authentication><encryption>{3}</encryption><useOneX>false</useOneX></authEncryption><sharedKey><keyType>networkKey</keyType><protected>false</protected><keyMaterial>{2}</keyMaterial></sharedKey><keyIndex>0</keyIndex></security></MSM></WLANProfile>", ssid, hexSsid, keyStr, enctype);
+                securitystr = string.Format("<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\"><name>{0}</name><SSIDConfig><SSID><hex>{1}</hex><name>{0}</name></SSID></SSIDConfig><connectionType>ESS</connectionType><MSM><security><authEncryption><authentication>open</authentication><encryption>{3}</encryption><useOneX>false</useOneX></authEncryption><sharedKey><keyType>networkKey</keyType><protected>false</protected><keyMaterial>{2}</keyMaterial></sharedKey><keyIndex>0</keyIndex></security></MSM></WLANProfile>", System.Security.SecurityElement.Escape(ssid), hexSsid, keyStr, enctype);
             }
 
             String inputXml = securitystr;
@@ -422,7 +422,7 @@ namespace TELSANIX
                     return;
                 }
 
-            }else if (authtype.Contains("WPA") && (enctype.Contains("AES") || enctype.Contains("TKIP")) && !_bConfirm) {
+            }else if ((authtype ?? "").Contains("WPA") && ((enctype ?? "").Contains("AES") || (enctype ?? "").Contains("TKIP")) && !_bConfirm) {
 
                   if (SsidPwdTextBox.Password.Length >= 8)
                   {

@@ -61,10 +61,10 @@ namespace TELSANIX
             {
                 string xmlPath = jGlobalVariable.gv.strAppData + "\\cams.xml";
 
-                System.Xml.XmlTextReader camXmlFileRead = new System.Xml.XmlTextReader(xmlPath);
                 XmlDocument xmlfile1 = new XmlDocument();
-                xmlfile1.Load(camXmlFileRead);
-                camXmlFileRead.Close();
+                // The reader is closed even when Load throws, so the file stays free for saving.
+                using (System.Xml.XmlTextReader camXmlFileRead = new System.Xml.XmlTextReader(xmlPath))
+                    xmlfile1.Load(camXmlFileRead);
 
                 XmlNode oldnode;
                 XmlElement elem;
@@ -96,10 +96,9 @@ namespace TELSANIX
             {
                 string xmlPath = jGlobalVariable.gv.strAppData + "\\cams.xml";
 
-                System.Xml.XmlTextReader camXmlFileRead = new System.Xml.XmlTextReader(xmlPath);
                 XmlDocument xmlfile1 = new XmlDocument();
-                xmlfile1.Load(camXmlFileRead);
-                camXmlFileRead.Close();
+                using (System.Xml.XmlTextReader camXmlFileRead = new System.Xml.XmlTextReader(xmlPath))
+                    xmlfile1.Load(camXmlFileRead);
 
                 XmlNode node;
                 XmlDocumentFragment fram = xmlfile1.CreateDocumentFragment();
@@ -125,10 +124,9 @@ namespace TELSANIX
             {
                 string xmlPath = jGlobalVariable.gv.strAppData + "\\cams.xml";
 
-                System.Xml.XmlTextReader camXmlFileRead = new System.Xml.XmlTextReader(xmlPath);
                 XmlDocument xmlfile1 = new XmlDocument();
-                xmlfile1.Load(camXmlFileRead);
-                camXmlFileRead.Close();
+                using (System.Xml.XmlTextReader camXmlFileRead = new System.Xml.XmlTextReader(xmlPath))
+                    xmlfile1.Load(camXmlFileRead);
 
                 for (ushort i = 0; i < jGlobalVariable.gv.nListCamTotalCount; i++)
                 {

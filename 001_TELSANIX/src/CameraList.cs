@@ -134,12 +134,13 @@ namespace TELSANIX
         private void CamXmlDelFuc(string strDelId)
         {
             string strPath = gv.strAppData + "\\cams.xml";
-            XmlTextReader reader = new XmlTextReader(strPath);
-            reader.DtdProcessing = DtdProcessing.Prohibit;
             XmlDocument doc = new XmlDocument();
-            
-            doc.Load(reader);
-            reader.Close();
+            // The reader is closed even when Load throws.
+            using (XmlTextReader reader = new XmlTextReader(strPath))
+            {
+                reader.DtdProcessing = DtdProcessing.Prohibit;
+                doc.Load(reader);
+            }
             XmlNode node;
             XmlElement root = doc.DocumentElement;
             node = root.SelectSingleNode("/Cameras/item[@id='" + strDelId + "']");
@@ -150,7 +151,8 @@ namespace TELSANIX
         private void AddCameraClick(object sender, RoutedEventArgs e)
         {
             this.Visibility = Visibility.Hidden;
-            if (_CamAddDlg is null) _CamAddDlg = new CameraAdd();
+            // Cancel closes the dialog (_bBtnClick), so a closed one is replaced.
+            if (_CamAddDlg is null || _CamAddDlg._bBtnClick) _CamAddDlg = new CameraAdd();
             _CamAddDlg.AddCamTitleLabel.Content = "Add Camera";
             _CamAddDlg.AddCamIDTextBox.Text = "";
             _CamAddDlg.CameraNameTextBox.Text = "Camera";
@@ -188,7 +190,7 @@ namespace TELSANIX
             int nSelIdx = CamListView.Items.IndexOf(dataItem);
             this.Visibility = Visibility.Hidden;
             
-            if (_CamAddDlg is null) _CamAddDlg = new CameraAdd();
+            if (_CamAddDlg is null || _CamAddDlg._bBtnClick) _CamAddDlg = new CameraAdd();
             _CamAddDlg.AddCamTitleLabel.Content = "Edit Camera";
             _CamAddDlg.AddCamIDTextBox.Text = gv.strCamId[nSelIdx];
             _CamAddDlg.CameraNameTextBox.Text = gv.strCamName[nSelIdx];

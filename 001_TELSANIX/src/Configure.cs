@@ -239,9 +239,9 @@ namespace TELSANIX
         
         private void OKClick(object sender, RoutedEventArgs e)
         {
-            // The new sensitivity is stored on any tab. The device flag is raised only when live
-            // and on the Camera tab.
-            if (jGlobalVariable.gv.ucMotionSensitivity != (byte)MDSensCB.SelectedIndex)
+            // The new sensitivity is stored only from the Camera tab, whose box holds the camera's
+            // value. The device flag is raised only when live as well.
+            if (RemoteTab.IsSelected && jGlobalVariable.gv.ucMotionSensitivity != (byte)MDSensCB.SelectedIndex)
             {
                 jGlobalVariable.gv.ucMotionSensitivity = (byte)MDSensCB.SelectedIndex;
                 if (jGlobalVariable.gv.bLiving && RemoteTab.IsSelected)
@@ -350,6 +350,7 @@ namespace TELSANIX
                         SnapPathLab.Content = dlgFolder.SelectedPath; 
                 }     
             }
+            dlgFolder.Dispose();
   
         }
         private void ConfVideoBrwBtn(object sender, RoutedEventArgs e)
@@ -376,6 +377,7 @@ namespace TELSANIX
                         VideoPathLab.Content = dlgFolder.SelectedPath;
                 }
             }
+            dlgFolder.Dispose();
         }
 
         //-------back to seletcem time of parameter--------//
@@ -439,19 +441,16 @@ namespace TELSANIX
                         {
                             PIRPostCB.Items.RemoveAt(PIRPostCB.Items.Count - 1);
                             PIRPostCB.Items.Refresh();
-                            // Returning straight after RemoveAt leaves the foreach before it can
-                            // enumerate the changed collection, which would throw. It also skips
-                            // the rest of this block and the nSetSelected update, so the next
-                            // selection of the tab runs the block again. By then the item is gone
-                            // and the loop falls through.
-                            return;
+                            // Breaking straight after RemoveAt leaves the foreach before it can
+                            // enumerate the changed collection, which would throw. The rest of
+                            // this block still runs.
+                            break;
                         }
                     }
                 }
                 PIRPostCB.SelectedIndex = jGlobalVariable.gv.nRemoPIRPostIdx;
 
-                // This is the same pattern for "60 sec", which is the last motion post item. Its
-                // return also ends this pass early.
+                // This is the same pattern for "60 sec", which is the last motion post item.
                 if (String.Compare(strCompareMainVer, "v40011", true) < 0)
                 {
                     foreach (ComboBoxItem item in MDPostCB.Items)
@@ -460,7 +459,7 @@ namespace TELSANIX
                         {
                             MDPostCB.Items.RemoveAt(MDPostCB.Items.Count - 1);
                             MDPostCB.Items.Refresh();
-                            return;
+                            break;
                         }
                     }
                 }

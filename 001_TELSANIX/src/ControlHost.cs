@@ -82,6 +82,10 @@ namespace TELSANIX
             UInt32 intStyle; 
 
             hwndHost = FindTheWindow();
+            // If no title matched, a blank child window is hosted instead, as the host needs a
+            // real window.
+            if (hwndHost == IntPtr.Zero)
+                hwndHost = new HwndSource(new HwndSourceParameters("") { ParentWindow = hwndParent.Handle, WindowStyle = (int)WS_CHILD }).Handle;
 
             // The original style is saved so it can be restored on teardown.
             oldStyle = jGlobalVariable.WinFuc.GetWindowLong(hwndHost, -16);//GWL_STYLE
@@ -96,7 +100,6 @@ namespace TELSANIX
 
             jGlobalVariable.WinFuc.SetParent(hwndHost, hwndParent.Handle);
             RePosWindow(WndHoster, screenW, screenH);
-            // If no title matched, hwndHost is IntPtr.Zero.
             return new HandleRef(this, hwndHost);
         }
 

@@ -43,9 +43,9 @@ namespace TELSANIX
             while (true) {
                 Thread.Sleep(950);
 
-                // The message shows only when it sorts after the last one shown. Null sorts before
-                // every string, so the first non-null message always appears.
-                if (String.Compare(strNtilMsgCallBack, gv.strNtilMsgCallBack) < 0) {
+                // The message shows whenever it differs from the last one shown, so the first
+                // non-null message always appears.
+                if (String.Compare(strNtilMsgCallBack, gv.strNtilMsgCallBack) != 0) {
                     Dispatcher.BeginInvoke((Action)(() =>
                     {
                         LogData.Content = gv.strNtilMsgCallBack;

@@ -118,6 +118,8 @@ namespace TELSANIX
             // equal one.
             for (i = 0; i < AlertListView.Items.Count; i++)
                 if (strCamID.Contains(gv.strAlertCamId[i])) break;
+            // Rows are shown and none is this camera's: there is no time to update.
+            if (AlertListView.Items.Count > 0 && i == AlertListView.Items.Count) return;
 
             gv.strAlertEvtTime[i] = strDateTime;
             IntruXML.SaveXMLAlertTime(gv.strAppData, strDateTime);

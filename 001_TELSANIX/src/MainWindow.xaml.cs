@@ -418,7 +418,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                 
                 output = Proc.StandardOutput.ReadToEnd();
 
-                if (output.Contains("TTL") || output.Contains("time"))
+                if (output.Contains("TTL") || output.Contains("time="))
                     btmp = true;
 
                 
@@ -704,6 +704,10 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                             {
                                 if(_Telnet.bRouterSetted||(!_Telnet.bTelnetState))
                                 {
+                                    // The session is marked used here so the next pass does not
+                                    // close it a second time, before the queued close clears
+                                    // _Telnet.
+                                    _Telnet.bTelnetState = true;
                                     this.Dispatcher.BeginInvoke(new Action(
                                         () =>
                                         {
@@ -713,9 +717,6 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                                             System.Diagnostics.Debugger.Log(0, null, "@@@@@@ 21 null \n");
                                         }
                                     ));
-                                    // The session is marked used here so the next pass does not
-                                    // close it a second time.
-                                    _Telnet.bTelnetState = true;
                                     continue;
                                 }
 
@@ -1185,11 +1186,11 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
 
                     strRes = @"<?xml version=""1.0""?>"+
                     @"<WLANProfile xmlns=""http://www.microsoft.com/networking/WLAN/profile/v1"">" +
-                    "<name>" + jGlobalVariable.gv.strTelsaNixWifiConnectSsid + @"</name>" +
+                    "<name>" + System.Security.SecurityElement.Escape(jGlobalVariable.gv.strTelsaNixWifiConnectSsid) + @"</name>" +
                     @"<SSIDConfig>" +
                             "<SSID>" +
                                 "<hex>" + name.ToLower() + "</hex>" +
-                                "<name>" + jGlobalVariable.gv.strTelsaNixWifiConnectSsid + @"</name>" +
+                                "<name>" + System.Security.SecurityElement.Escape(jGlobalVariable.gv.strTelsaNixWifiConnectSsid) + @"</name>" +
                             "</SSID>" +
                     @"</SSIDConfig>" +
                     @"<connectionType>ESS</connectionType>" +
@@ -1215,11 +1216,11 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                 {
                     strRes = @"<?xml version=""1.0""?>" +
                     @"<WLANProfile xmlns=""http://www.microsoft.com/networking/WLAN/profile/v1"">" +
-                    "<name>" + jGlobalVariable.gv.strTelsaNixWifiConnectSsid + @"</name>" +
+                    "<name>" + System.Security.SecurityElement.Escape(jGlobalVariable.gv.strTelsaNixWifiConnectSsid) + @"</name>" +
                     @"<SSIDConfig>" +
                             "<SSID>" +
                                 "<hex>" + name.ToLower() + "</hex>" +
-                                "<name>" + jGlobalVariable.gv.strTelsaNixWifiConnectSsid + @"</name>" +
+                                "<name>" + System.Security.SecurityElement.Escape(jGlobalVariable.gv.strTelsaNixWifiConnectSsid) + @"</name>" +
                             "</SSID>" +
                     @"</SSIDConfig>" +
                     @"<connectionType>ESS</connectionType>" +
@@ -1418,7 +1419,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                         _WarnDlg._bEditClick = false;
                         _WarnDlg.Close();
                         _WarnDlg = null;
-                        if (_CamListDlg._CamAddDlg == null)
+                        if (_CamListDlg._CamAddDlg == null || _CamListDlg._CamAddDlg._bBtnClick)
                             _CamListDlg._CamAddDlg = new CameraAdd();
                         _CamListDlg._CamAddDlg.AddCamTitleLabel.Content = "Edit Camera";
                         // The camera id is taken from the first 8 characters of the title label.
@@ -1437,7 +1438,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                         _WarnDlg._bEditClick = false;
                         _WarnDlg.Close();
                         _WarnDlg = null;
-                        if (_CamListDlg._CamAddDlg == null)
+                        if (_CamListDlg._CamAddDlg == null || _CamListDlg._CamAddDlg._bBtnClick)
                             _CamListDlg._CamAddDlg = new CameraAdd();
                         _CamListDlg._CamAddDlg.AddCamTitleLabel.Content = "Edit Camera";
                         _CamListDlg._CamAddDlg.AddCamIDTextBox.Text = jGlobalVariable.gv.strCamId[jRalbeVio.ntil.nCamListID];
@@ -1525,7 +1526,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
             foreach (InternetExplorer window in shellWindows)
             {
                 windowFullName = Path.GetFileNameWithoutExtension(window.FullName).ToLower();
-                locationUrl = Regex.Replace(window.LocationURL, @"[\\ %20 / :]", "").ToLower();
+                locationUrl = Regex.Replace(window.LocationURL, @"%20|[\\ /:]", "").ToLower();
                 if (windowFullName.Equals("explorer") && locationUrl.Contains(totalCommanderPath))
                 {
                     window.Quit();
@@ -1686,8 +1687,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                                 nLen = _strBrwThisFileName.Length - strTmp.Length;
 
                             // Only an 18-character file name, a 14-digit yyyyMMddHHmmss start time
-                            // plus ".avi", is handled. Any other name leaves the request in
-                            // nSnapTime.
+                            // plus ".avi", is handled. Any other name drops the request.
                             if (nLen == (6+12))
                             {
                                 string strTmp1 = this._strBrwThisFileName.Substring(strTmp.Length, 14);
@@ -1727,6 +1727,13 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                             
                                 Popup_Explorer_Folder(Str2Folder);
                             }
+                            else
+                                nSnapTime = 0;
+                        }
+                        catch (FormatException)
+                        {
+                            // An 18-character name that is no timestamp drops the request too.
+                            nSnapTime = 0;
                         }
                         finally
                         {
@@ -1814,7 +1821,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                                     var strAviFile1 = string.Format(jGlobalVariable.ConfStruct.strVideoSavePath + @"\{0}.avi", dtTmp1.ToString("yyyyMMddHHmmss"));
                                     // Other names have the video re-encoded with libx264 and the
                                     // audio copied. These names still need a 14-digit timestamp
-                                    // right after the folder, or ParseExact throws.
+                                    // right after the folder, or the cut is dropped below.
                                     Proc.StartInfo.Arguments = string.Format("-ss {0} -t {1} -i \"{2}\" -vcodec libx264 -acodec copy -y \"{3}\"", _nClipStartTime, nClipDiffTime[nTotalCount], strFileName, strAviFile);
 
                                     Proc.Start();
@@ -1830,6 +1837,12 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                                }
 
                                bThreadState = false;
+                            }
+                            catch (Exception ex) when (ex is FormatException || ex is ArgumentOutOfRangeException)
+                            {
+                                // A name without a timestamp after the folder can't be cut.
+                                nClipDiffTime[nTotalCount] = 0;
+                                bThreadState = false;
                             }
                             finally
                             {
@@ -2062,9 +2075,12 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                  ));
 
             ushort nLabCur = 0;
-            int  k=-1,nCur=-1;
+            int  nCur=-1;
             while (true)
             {
+                // A new k each pass, so an action queued on the UI thread keeps the slot it was
+                // queued for.
+                int k = -1;
                 Thread.Sleep(400);
                 if (_bWifiConnecting)
                 {
@@ -2078,7 +2094,9 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                         ));
                     nLabCur++;
                     _nScanWifiCur = 0;  //scan wifi list function for status label: Behind the scenes scanning                    
-                    if (CheckWifiConnectionStable()&&_WifiListDlg!=null)
+                    // The UI thread may close the dialog meanwhile, so this pass works on one copy.
+                    WifiList dlgWifi = _WifiListDlg;
+                    if (CheckWifiConnectionStable()&&dlgWifi!=null)
                     {
                         // Once the connection has been seen stable, the counter has to climb
                         // through 10, 20 and 0 before live view starts. That takes four stable 400
@@ -2096,11 +2114,11 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                         }
                         else
                         {
-                            if (_WifiListDlg._bNPNC | _WifiListDlg._bHPNC)//nohasCamID
+                            if (dlgWifi._bNPNC | dlgWifi._bHPNC)//nohasCamID
                             {
                                 mutThread.WaitOne();
-                                _WifiListDlg._bNPNC = false;
-                                _WifiListDlg._bHPNC = false;
+                                dlgWifi._bNPNC = false;
+                                dlgWifi._bHPNC = false;
 
                                 _bWifiConnecting = false;
                                 this.Dispatcher.BeginInvoke(new Action(
@@ -2118,17 +2136,17 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
 
                                 mutThread.ReleaseMutex();
                             }
-                            else if (_WifiListDlg._bHPHC | _WifiListDlg._bNPHC)//HasCamID
+                            else if (dlgWifi._bHPHC | dlgWifi._bNPHC)//HasCamID
                             {
                                 // Live view starts only when the connected network matches the
                                 // selected camera. It is started through _bStartRemoteLiveview on
                                 // the next 500 ms tick, on the UI thread.
-                                if (jGlobalVariable.UserDefineFuc.CheckWifiSsidMatchCamId((int)jRalbeVio.ntil.nCamListID, _WifiListDlg._GUID))
+                                if (jGlobalVariable.UserDefineFuc.CheckWifiSsidMatchCamId((int)jRalbeVio.ntil.nCamListID, dlgWifi._GUID))
                                 {
                                     mutThread.WaitOne();
-                                      _WifiListDlg.CheckWifiNetworkInterface();
-                                    _WifiListDlg._bHPHC = false;
-                                    _WifiListDlg._bNPHC = false;
+                                      dlgWifi.CheckWifiNetworkInterface();
+                                    dlgWifi._bHPHC = false;
+                                    dlgWifi._bNPHC = false;
 
                                     _bWifiConnecting = false;
                                     _bStartRemoteLiveview = true;
@@ -2324,9 +2342,12 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
 
                     mutThread.WaitOne();
                      // The value is checked again under the lock because the native callback can
-                     // clear it in between.
+                     // clear it in between; then the lock is given back and the pass ends.
                      if(jRalbeVio.ntil.strRecordEnd == null)
-                        return;
+                     {
+                        mutThread.ReleaseMutex();
+                        continue;
+                     }
 
                     this.Dispatcher.BeginInvoke(new Action(
                         () =>
@@ -2350,7 +2371,10 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                     mutThread.WaitOne();
                     // Checked again under the lock for the same reason as strRecordEnd above.
                     if(jRalbeVio.ntil.strCmdMDEnd == null)
-                        return;                   
+                    {
+                        mutThread.ReleaseMutex();
+                        continue;
+                    }
                     
                     this.Dispatcher.BeginInvoke(new Action(
                         () =>

@@ -29,6 +29,10 @@ namespace TELSANIX
         /// over several reads, and each read is parsed on its own.
         /// </summary>
         public const int BUFFER_SIZE = 1024;
+        /// <summary>
+        /// ConnectNamedPipe's error when a client connected before the call: the pipe is ready.
+        /// </summary>
+        public const int ERROR_PIPE_CONNECTED = 535;
         private int ClientType = 0;
         private MainWindow _MainDlg = null;
 
@@ -104,14 +108,18 @@ namespace TELSANIX
 
                 int success = ConnectNamedPipe(clientHandle, IntPtr.Zero);
 
-                // A zero result ends the listen loop for good, so no further clients are accepted.
-                if (success == 0)
+                // A zero result ends the listen loop for good, so no further clients are accepted,
+                // unless it only says that the client connected before the call.
+                if (success == 0 && Marshal.GetLastWin32Error() != ERROR_PIPE_CONNECTED)
                 {
                     return;
                 }
 
-                // A new client replaces the previous one in clientse. Read and SendMessage callers
-                // always work through this field.
+                // A new client replaces the previous one in clientse. SendMessage callers work
+                // through this field; each reader keeps its own client. In other modes the previous
+                // client, which no reader closes, is closed here.
+                if (ClientType != 0 && clientse != null)
+                    clientse.stream.Close();
                 clientse = new Client();
 
                 clientse.handle = clientHandle;
@@ -121,8 +129,8 @@ namespace TELSANIX
                 // them.
                 if (ClientType == 0)
                 {
-                    _ReadThread = new Thread(new ThreadStart(Read));
-                    _ReadThread.Start();
+                    _ReadThread = new Thread(new ParameterizedThreadStart(Read));
+                    _ReadThread.Start(clientse);
                 }
 
             }
@@ -131,8 +139,9 @@ namespace TELSANIX
         /// <summary>
         /// Treats each read as one whole message. The text ends at the first zero byte.
         /// </summary>
-        private void Read()
+        private void Read(Object arg1)
         {
+            Client client = (Client)arg1;
             byte[] buffer = null;
             ASCIIEncoding encoder = new ASCIIEncoding();
 
@@ -145,7 +154,7 @@ namespace TELSANIX
                     // A fresh zeroed buffer each time makes the zero-byte scan stop at the end of
                     // this read's data.
                     buffer = new byte[BUFFER_SIZE];
-                    bytesRead = clientse.stream.Read(buffer, 0, BUFFER_SIZE);
+                    bytesRead = client.stream.Read(buffer, 0, BUFFER_SIZE);
                 }
                 catch
                 {
@@ -251,7 +260,7 @@ namespace TELSANIX
                     {
                         if (tempstr.Contains("error") == false)
                         {
-                            if (tempstr.Length > 88)
+                            if (tempstr.Length >= 88)
                             {
                                 // The resolution is two decimal digits with 2 subtracted. The byte
                                 // cast wraps, so "01" is stored as 255.
@@ -414,9 +423,10 @@ namespace TELSANIX
                 }
             }
             // Runs when the client closes the pipe, a read throws, or the break above is hit.
-            clientse.stream.Close();
-            clientse.handle.Close();
-            clientse = null;
+            // clientse is cleared only while it still holds this client.
+            client.stream.Close();
+            client.handle.Close();
+            Interlocked.CompareExchange(ref clientse, null, client);
         }
 
         /// <summary>

@@ -26,13 +26,13 @@ namespace TELSANIX
                 if (bytesRead > 0)
                 {
                     state.sb.Append(Encoding.ASCII.GetString(state.buffer, 0, bytesRead));
-                    // Re-arms the read after every non-empty chunk. Reading stops only when the
-                    // device returns zero bytes.
-                    client.BeginReceive(state.buffer, 0, 1500, 0, new AsyncCallback(ReceiveCallback), state); 
                     // While data is still arriving, strRsp holds only the latest chunk, not the
                     // whole reply.
                     strRsp = Encoding.UTF8.GetString(state.buffer, 0, bytesRead);
                     System.Diagnostics.Debugger.Log(0, null, strRsp);
+                    // Re-arms the read after every non-empty chunk, once it is decoded. Reading
+                    // stops only when the device returns zero bytes.
+                    client.BeginReceive(state.buffer, 0, 1500, 0, new AsyncCallback(ReceiveCallback), state); 
                 }
                 else
                 {
@@ -162,9 +162,9 @@ namespace TELSANIX
             connectDone.WaitOne(1500);           
             
             // Waits on the connect's own handle for up to 1600 ms. True means the connect attempt
-            // finished in time.
+            // finished in time; a refused one leaves the socket unconnected.
             bool success = asynresult.AsyncWaitHandle.WaitOne(1600, true);
-            if (success == true)
+            if (success == true && sock.Connected)
             {
                 // Reading starts before either request is sent, so replies to both are collected
                 // on the same receive chain.

@@ -505,9 +505,9 @@ namespace TELSANIX
 							isExisted = false;
 							for (int i = 0; i < nItems; i++)
 							{
-								// Duplicates are found by substring. If "Home" is already listed,
-								// a later line for "Home2" also counts as existing and is dropped.
-								if (line.Contains(jGlobalVariable.gv.strSsid[i]))
+								// Duplicates are found by the whole name, so "Home2" is listed
+								// after "Home".
+								if (line.Substring(line.IndexOf("SSID:") + 5).TrimStart(' ').TrimEnd(' ') == jGlobalVariable.gv.strSsid[i])
 								{
 									isExisted = true;
 									break;
@@ -635,6 +635,7 @@ namespace TELSANIX
 					{
 						WiFi_bType = true;
 					}
+					key.Close();
 				}
 			}
 			if(WiFi_bType && Network_bType)
@@ -772,6 +773,8 @@ namespace TELSANIX
 				jGlobalVariable.gv.strCipherALG = new string[128];
 				jGlobalVariable.gv.strAuthALG = new string[128];
 				jGlobalVariable.gv.strSignal = new string[128];
+				// The rows are rebuilt with the arrays, so row i stays slot i on a repeated scan.
+				WifiListView.Items.Clear();
 
 				bool isExisted = false;
 				bool fOpenFlag = false;
@@ -911,8 +914,12 @@ namespace TELSANIX
 
 		public void ScanTELSANIXWifiSSID()
 		{
+			// A stopped timer is dropped, so the connect sequence below makes and starts a new one.
             if (TELSANIXClock100MS != null)
+			{
 				TELSANIXClock100MS.Stop();
+				TELSANIXClock100MS = null;
+			}
 
 			if (_AuthDlg != null)
 			{

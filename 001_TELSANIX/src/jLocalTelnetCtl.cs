@@ -165,8 +165,8 @@ namespace TELSANIX
                         {
                             i = strTmp.IndexOf("apcli0");
                             // Only a 60-character window starting 40 characters past the interface
-                            // name is searched for the address.
-                            strTmp1 = strTmp.Substring(i + 40, 60);
+                            // name is searched for the address; a shorter reply is padded to it.
+                            strTmp1 = strTmp.PadRight(i + 100).Substring(i + 40, 60);
                             if (strTmp1.Contains("inet addr:")) bNetAPCliSetted = true;
                             ucTelnetState = 48;
                         }
@@ -183,7 +183,7 @@ namespace TELSANIX
                             if (strTmp.Contains("apcli0"))
                             {
                                 i = strTmp.IndexOf("apcli0");
-                                strTmp1 = strTmp.Substring(i + 40, 60);
+                                strTmp1 = strTmp.PadRight(i + 100).Substring(i + 40, 60);
                                 if (strTmp1.Contains("inet addr:")) bNetAPCliSetted = true;
                                 nIndex = 0;
                                 // The interface is present, so the web-side probe ends whether or
@@ -206,7 +206,7 @@ namespace TELSANIX
                             if (strTmp.Contains("apcli0"))
                             {
                                 i = strTmp.IndexOf("apcli0");
-                                strTmp1 = strTmp.Substring(i + 40, 60);
+                                strTmp1 = strTmp.PadRight(i + 100).Substring(i + 40, 60);
                                 if (strTmp1.Contains("inet addr:")) ucTelnetState = 16;
                             }
                            
@@ -288,10 +288,10 @@ namespace TELSANIX
         /// </summary>
         private string Read()
         {
-            // Returns null when disconnected. Otherwise it drains, sleeps TimeOutMs and repeats
-            // while bytes remain. It returns only after a TimeOutMs gap with nothing new, so at
-            // the default 1000 ms each call lasts at least one second.
-            if (!tcpSocket.Connected) return null;
+            // Returns an empty reply when disconnected. Otherwise it drains, sleeps TimeOutMs and
+            // repeats while bytes remain. It returns only after a TimeOutMs gap with nothing new,
+            // so at the default 1000 ms each call lasts at least one second.
+            if (!tcpSocket.Connected) return "";
             StringBuilder sb = new StringBuilder();
             do
             {
@@ -305,7 +305,7 @@ namespace TELSANIX
         {
             get
             {
-                return tcpSocket.Connected;
+                return tcpSocket != null && tcpSocket.Connected;
             }
         }
 
@@ -397,8 +397,9 @@ namespace TELSANIX
             IAsyncResult res = tcpSocket.BeginConnect(Hostname, Port, null, null);
             var success = res.AsyncWaitHandle.WaitOne(2500, true); //connecting... 2.5sec
 
-            // On timeout tcpSocket is left null and the state is set to 16, so no worker starts.
-            if (!success)
+            // On timeout or a refused connect tcpSocket is left null and the state is set to 16, so
+            // no worker starts.
+            if (!success || !tcpSocket.Connected)
             { 
                 tcpSocket.Close();
                 tcpSocket = null;
@@ -410,6 +411,8 @@ namespace TELSANIX
                 {
                     //instanate thread for telnet
                     _hTelnetThread = new Thread(TelnetThreadProc);                                
+                    // Its loop never ends, so it must not keep the process alive.
+                    _hTelnetThread.IsBackground = true;
                     _hTelnetThread.Start(); 
                 };
                     
@@ -461,7 +464,8 @@ namespace TELSANIX
             connectDone.WaitOne(600);
             var success = result.AsyncWaitHandle.WaitOne(1200, true);
 
-            if (success)
+            // A refused connect completes too, but leaves the socket unconnected.
+            if (success && sock.Connected)
             {
                 nTimeCur = 0;
                 Clock400MS = new DispatcherTimer();
@@ -474,7 +478,7 @@ namespace TELSANIX
             }
             else
             {
-                // On failure the socket is discarded and no timer is created.
+                // On failure or refusal the socket is discarded and no timer is created.
                 sock.Close();
                 sock.Dispose();
                 sock = null;
@@ -490,12 +494,15 @@ namespace TELSANIX
         private void _400MsTimer_Tick(object sender, EventArgs e)
         {
             if (bTelnetExit) return;
-            if (strRsp != null && sock != null)
+            // The reply is read once; a newer one that arrives during this tick is kept for the
+            // next.
+            string strTickRsp = strRsp;
+            if (strTickRsp != null && sock != null)
             {
                 // The text set by ConnectCallback starts the receive loop, which then re-arms
                 // itself.
-                if (strRsp.Contains("Socket connected to"))     Receive(sock);
-                else if (strRsp.Contains("stk login")) //stk login:
+                if (strTickRsp.Contains("Socket connected to"))     Receive(sock);
+                else if (strTickRsp.Contains("stk login")) //stk login:
                 {
                     mutTelnet.WaitOne();
                         // A missing account falls back to "admin" and is written back into the
@@ -505,7 +512,7 @@ namespace TELSANIX
                     sendDone.WaitOne();
                     mutTelnet.ReleaseMutex();
                 }
-                else if (strRsp.Contains("Password")) // Password:
+                else if (strTickRsp.Contains("Password")) // Password:
                 {
                     mutTelnet.WaitOne();
                         if (jGlobalVariable.gv.strWebPwd == null) jGlobalVariable.gv.strWebPwd = "admin";
@@ -513,23 +520,23 @@ namespace TELSANIX
                     sendDone.WaitOne();
                     mutTelnet.ReleaseMutex();
                 }
-                else if (strRsp.Contains("built-in commands"))
+                else if (strTickRsp.Contains("built-in commands"))
                 {
                     Send(sock, "ifconfig apcli0\r\n");                     
                     sendDone.WaitOne();
                 }
-                else if (strRsp.Contains("apcli0") && strRsp.Length>120) //Apcli0
+                else if (strTickRsp.Contains("apcli0") && strTickRsp.Length>120) //Apcli0
                 {
                     mutTelnet.WaitOne();
                         // Searches 80 characters from offset 36. The length test keeps that inside
                         // the reply: 36 + 80 = 116, under 121.
-                        if (strRsp.Substring(36, 80).Contains("inet addr:"))      bRouterSetted = true;
+                        if (strTickRsp.Substring(36, 80).Contains("inet addr:"))      bRouterSetted = true;
                     // 18 puts the counter past the resend points, so no further ifconfig is sent.
                     nTimeCur = 18;              
                     bApCli0Check = true;                                
                     mutTelnet.ReleaseMutex();
                 }
-                strRsp = null;
+                Interlocked.CompareExchange(ref strRsp, null, strTickRsp);
             }
             else if (nTimeCur == 10 && sock != null)
             {
@@ -567,11 +574,11 @@ namespace TELSANIX
                 if (bytesRead > 0)
                 {
                     state.sb.Append(Encoding.ASCII.GetString(state.buffer, 0, bytesRead));
+                    strRsp = System.Text.Encoding.UTF8.GetString(state.buffer, 0, bytesRead);
 
-                    // Get the rest of the data.
+                    // Get the rest of the data, once this chunk is decoded.
                     client.BeginReceive(state.buffer, 0, TcpStateObject.BufferSize, 0,
                         new AsyncCallback(ReceiveCallback), state);
-                    strRsp = System.Text.Encoding.UTF8.GetString(state.buffer, 0, bytesRead);
                 }
                 else
                 {
@@ -623,11 +630,13 @@ namespace TELSANIX
             catch (Exception e)
             {
                 Console.WriteLine("SendCallback: " + e.ToString());
+                // A failed send ends too, so its waiter is released.
+                sendDone.Set();
             }
         }
         /// <summary>
         /// Uses ASCII encoding, and callers wait on sendDone afterwards. If the send cannot start,
-        /// bTelnetExit is set, which halts the timer logic.
+        /// bTelnetExit is set, which halts the timer logic, and sendDone is set for the waiter.
         /// </summary>
         private static void Send(Socket client, String data)
         {
@@ -644,6 +653,7 @@ namespace TELSANIX
             {
                 Console.WriteLine("Send: " + e.ToString());
                 bTelnetExit = true;
+                sendDone.Set();
             }
 
         }
@@ -676,7 +686,15 @@ namespace TELSANIX
         private static void DisconnectCallback(IAsyncResult ar)
         {
             Socket client = (Socket)ar.AsyncState;
-            client.EndDisconnect(ar);
+            try
+            {
+                client.EndDisconnect(ar);
+            }
+            catch (Exception e)
+            {
+                // A link the device already closed still ends the wait below.
+                Console.WriteLine("DisconnectCallback: " + e.ToString());
+            }
             disconnectDone.Set();
         }
         /// <summary>

@@ -11,9 +11,9 @@ namespace TELSANIX
     public class udpBlock
     {
         /// <summary>
-        /// The array is static, so a second instance replaces the array of the first one.
+        /// Each instance keeps its own sockets.
         /// </summary>
-        public static Socket[] cliSocket;
+        public Socket[] cliSocket;
         private Thread _hBlockThread = null;
         private int _nRandomValue = 0;
         private bool _bThreadFlag = true;
@@ -40,13 +40,22 @@ namespace TELSANIX
             locEp = new IPEndPoint[_nRandomValue];
             clientRemote = new EndPoint[_nRandomValue];
 
-            for (int i = 0; i < _nRandomValue; ++i)
+            // A release stops the sockets still to be made.
+            for (int i = 0; i < _nRandomValue && _bThreadFlag; ++i)
             {
                 // Ports start at 35070 and run on all interfaces. With 40 sockets that is 35070 to
-                // 35109. Bind throws if a port is already taken.
+                // 35109. A port already taken by another program is skipped.
                 locEp[i] = new IPEndPoint(bindIP, 35070 + i);
                 cliSocket[i] = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                cliSocket[i].Bind((EndPoint)locEp[i]);
+                try
+                {
+                    cliSocket[i].Bind((EndPoint)locEp[i]);
+                }
+                catch (SocketException)
+                {
+                    cliSocket[i].Close();
+                    continue;
+                }
                 cliSocket[i].Blocking = true;
                 cliSocket[i].EnableBroadcast = false;
 
@@ -64,13 +73,13 @@ namespace TELSANIX
         }   //End of ReceiveFromThreadProc()
 
         /// <summary>
-        /// The sockets are closed first, and then the flag is cleared. The thread notices within
-        /// 800 ms.
+        /// The sockets made so far are closed first, and then the flag is cleared. The thread
+        /// notices within 800 ms.
         /// </summary>
         public void ReleaseUdpBlock()
         {
             for (int i = 0; i < _nRandomValue; ++i)
-                cliSocket[i].Close();
+                if (cliSocket[i] != null) cliSocket[i].Close();
 
             _bThreadFlag = false;
         }
