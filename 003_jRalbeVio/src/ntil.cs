@@ -184,7 +184,7 @@ namespace jRalbeVio
     }
     /// <summary>
     /// This class has no members and shares its name with the enclosing namespace. Inside code
-    /// where this class is in scope, a name like jRalbeVio.obmerex can resolve to the class rather
+    /// where this class is in scope, a name like jRalbeVio.ntil can resolve to the class rather
     /// than the namespace; a global:: prefix avoids that ambiguity.
     /// </summary>
     public class jRalbeVio
