@@ -68,8 +68,8 @@ namespace TELSANIX.Tests
 
             _Ntil.NtilMsgCBFunc(str, "0");
 
-            Assert.Equal(21, sche.ucGetAllStatus.Length);
-            Assert.Equal(new ushort[] { 0x0123, 0x0FF0, 0 }, new[] { sche.ucGetAllStatus[0], sche.ucGetAllStatus[1], sche.ucGetAllStatus[20] });
+            Assert.Equal(21, sche.nGetAllStatus.Length);
+            Assert.Equal(new ushort[] { 0x0123, 0x0FF0, 0 }, new[] { sche.nGetAllStatus[0], sche.nGetAllStatus[1], sche.nGetAllStatus[20] });
             Assert.True(sche.bGetParamEnd);
         }
 
@@ -80,7 +80,7 @@ namespace TELSANIX.Tests
 
             _Ntil.NtilMsgCBFunc("TalitorCMD_GetSCHEDULE_PIR:" + "1032", "0");
 
-            Assert.Equal(new ushort[21], sche.ucGetAllStatus);
+            Assert.Equal(new ushort[21], sche.nGetAllStatus);
             Assert.False(sche.bGetParamEnd);
         }
 

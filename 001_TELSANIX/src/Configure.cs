@@ -157,7 +157,7 @@ namespace TELSANIX
         {
             // This clears the cached schedule data and marks the next fetch as an initial one.
             jScheVariable.sche.bInitGetAll = true;
-            jScheVariable.sche.ucGetAllStatus = null;
+            jScheVariable.sche.nGetAllStatus = null;
             jScheVariable.sche.strAll = null;
 
             GC.SuppressFinalize(this);
@@ -225,7 +225,7 @@ namespace TELSANIX
             e.Cancel = false;
 
             _ScheDlg = null;
-            jScheVariable.sche.ucGetAllStatus = null;
+            jScheVariable.sche.nGetAllStatus = null;
 
             base.OnClosing(e);
         }

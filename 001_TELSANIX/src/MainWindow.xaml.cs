@@ -4037,7 +4037,7 @@ private void CloseApp()
                     _ConfDlg.Topmost = true;
                     _ConfDlg.Topmost = false;
                 }
-                else if (jScheVariable.sche.ucGetAllStatus != null)
+                else if (jScheVariable.sche.nGetAllStatus != null)
                 {
                     _ConfDlg.ScheduleLayoutOnPaint(this.Left-initx,this.Top-inity);
                     inity = (double)this.Top;initx = (double)this.Left;

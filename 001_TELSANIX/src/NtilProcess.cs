@@ -300,7 +300,7 @@ namespace TELSANIX
             string s1 = null;
             // The array is replaced before validation, so a reply with the wrong length or non-hex
             // characters leaves 21 zeros and bGetParamEnd unchanged.
-            jScheVariable.sche.ucGetAllStatus = new ushort[21];
+            jScheVariable.sche.nGetAllStatus = new ushort[21];
 
             // 30 prefix characters ("TalitorCMD_GetSCHEDULE_NORMAL:") plus 21 words of 4 hex
             // characters each.
@@ -318,7 +318,7 @@ namespace TELSANIX
                         s1 = new string(tmp1);
                         // Each byte has its two hex characters swapped, and the first byte is the
                         // high one: "1032" becomes 0x01 and 0x23, giving 0x0123.
-                        jScheVariable.sche.ucGetAllStatus[i] = System.Convert.ToUInt16((System.Convert.ToByte(s0, 16) << 8) + System.Convert.ToByte(s1, 16));
+                        jScheVariable.sche.nGetAllStatus[i] = System.Convert.ToUInt16((System.Convert.ToByte(s0, 16) << 8) + System.Convert.ToByte(s1, 16));
                         s0 = null;
                         s1 = null;
                     }
@@ -333,7 +333,7 @@ namespace TELSANIX
             char[] tmp1 = null;
             string s0 = null;
             string s1 = null;
-            jScheVariable.sche.ucGetAllStatus = new ushort[21];
+            jScheVariable.sche.nGetAllStatus = new ushort[21];
 
             // 27 prefix characters ("TalitorCMD_GetSCHEDULE_PIR:") plus the same 84 hex characters
             // as the normal schedule.
@@ -349,7 +349,7 @@ namespace TELSANIX
                         Array.Reverse(tmp1);
                         s0 = new string(tmp0);
                         s1 = new string(tmp1);
-                        jScheVariable.sche.ucGetAllStatus[i] = System.Convert.ToUInt16((System.Convert.ToByte(s0, 16) << 8) + System.Convert.ToByte(s1, 16));
+                        jScheVariable.sche.nGetAllStatus[i] = System.Convert.ToUInt16((System.Convert.ToByte(s0, 16) << 8) + System.Convert.ToByte(s1, 16));
                         s0 = null;
                         s1 = null;
                     }

@@ -43,7 +43,7 @@ namespace TELSANIX
                 // Padding to 16 makes the string positions fixed: index 0 is bit 15 and index 15
                 // is bit 0. A value wider than 16 bits would not be cut and would shift every
                 // field.
-                strTemp = Convert.ToString(jScheVariable.sche.ucGetAllStatus[i], 2).PadLeft(16, '0');
+                strTemp = Convert.ToString(jScheVariable.sche.nGetAllStatus[i], 2).PadLeft(16, '0');
 
                 // Within each 4-bit group, the lower bit pair is the earlier hour. Here bits 13-12
                 // (index 2) come before bits 15-14 (index 0). For 0xC000, "1100000000000000" gives

@@ -13,7 +13,7 @@ namespace jScheVariable
         /// <summary>
         /// Stays null until some code assigns an array.
         /// </summary>
-        public static ushort[] ucGetAllStatus;        //读取变量状态
+        public static ushort[] nGetAllStatus;        //读取变量状态
         public static bool bGetParamEnd = false;      //读取PLC变量是否完成
         public static bool bInitGetAll = false;      //读取PLC代码
         public static bool bSetOk = false;          //确定按钮是否按下
