@@ -69,7 +69,7 @@ namespace PassData
             StreamWriter objStreamWriter = new StreamWriter(strFile);
             try
             {
-                Camlists[0] = string.Format("<?xml version=\"1.0\" encoding=\"UTF-8\"?>"); 
+                Camlists[0] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>"; 
                 foreach (string line in Camlists)
                 {
                     objStreamWriter.WriteLine(line);
@@ -123,7 +123,7 @@ namespace PassData
             StreamWriter objStreamWriter = new StreamWriter(strFile);
             try
             {
-                Conflists[0] = string.Format("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+                Conflists[0] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>";
                 foreach (string line in Conflists)
                 {
                     objStreamWriter.WriteLine(line);
@@ -174,7 +174,7 @@ namespace PassData
             StreamWriter objStreamWriter = new StreamWriter(strFile);
             try
             {
-                Alertlists[0] = string.Format("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
+                Alertlists[0] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>";
                 foreach (string line in Alertlists)
                 {
                     objStreamWriter.WriteLine(line);
@@ -283,14 +283,14 @@ namespace PassData
             Process[] processes = Process.GetProcessesByName("EZAlertUI");
             if (processes.Length > 0)
             {
-                foreach (Process process_hstel in processes)
-		            process_hstel.Kill();
+                foreach (Process process in processes)
+		            process.Kill();
 	        }
             processes = Process.GetProcessesByName("EZ-SEE");
             if (processes.Length > 0)
             {
-                foreach (Process process_hstel in processes)
-		            process_hstel.Kill();
+                foreach (Process process in processes)
+		            process.Kill();
 	        }
 
 	        // change directory permission for files written later
