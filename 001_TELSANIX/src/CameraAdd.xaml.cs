@@ -170,7 +170,7 @@ namespace TELSANIX
                     if (jGlobalVariable.gv.nListCamTotalCount > idx && idx >= 0)
                     {
                         jGlobalVariable.gv.bRepeatCamIDWarnMsg = true;
-                        jGlobalVariable.gv.strRepeatCmaID = AddCamIDTextBox.Text;
+                        jGlobalVariable.gv.strRepeatCamID = AddCamIDTextBox.Text;
                     }
                     else
                     {

@@ -175,7 +175,7 @@ namespace TELSANIX
                     SecCB.Visibility = Visibility.Hidden;
                     TitleLabel.Visibility = Visibility.Visible;
                     MsgLabel.Margin = new Thickness(0, 32, 0, 0);
-                    MsgLabel.Content = "\nRepeat Camera ID : "+jGlobalVariable.gv.strRepeatCmaID+",\nPlease recheck.";
+                    MsgLabel.Content = "\nRepeat Camera ID : "+jGlobalVariable.gv.strRepeatCamID+",\nPlease recheck.";
                     Msg1ConfirmBtn.Visibility = Visibility.Visible;
                     MsgYesBtn.Visibility = Visibility.Hidden;
                     MsgNoBtn.Visibility = Visibility.Hidden;

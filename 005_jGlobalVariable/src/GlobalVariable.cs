@@ -18,7 +18,7 @@ namespace jGlobalVariable
         public static string[] strCamId, strCamName, strAccId, strAccPwd;
         public static bool[] bIntruderMonitor;
         public static ushort nListCamTotalCount;
-        public static string strDelCamID, strRepeatCmaID, strSetAccPwdCmd;
+        public static string strDelCamID, strRepeatCamID, strSetAccPwdCmd;
         public static bool bRepeatCamIDWarnMsg;
 
         //警報清單 (alert5.xml)
