@@ -17,8 +17,8 @@ namespace jXMLFunc
         /// </summary>
         private static string Value(XPathNavigator myXNav, string strName)
         {
-            XPathNavigator _Nav = myXNav == null ? null : myXNav.SelectSingleNode(strName);
-            return _Nav == null ? null : _Nav.Value;
+            XPathNavigator objNav = myXNav == null ? null : myXNav.SelectSingleNode(strName);
+            return objNav == null ? null : objNav.Value;
         }
 
         /// <summary>
