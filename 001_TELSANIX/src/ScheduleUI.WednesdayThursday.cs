@@ -16,7 +16,7 @@ using jXMLFunc;
 namespace TELSANIX
 {
     /// <summary>
-    /// cChildWin.Schedule.xaml에 대한 상호 작용 논리
+    /// ScheduleUI.xaml에 대한 상호 작용 논리
     /// </summary>
     public partial class ScheduleUI : Window
     {
