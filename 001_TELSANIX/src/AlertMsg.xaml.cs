@@ -103,10 +103,10 @@ namespace TELSANIX
         {
             System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(this);
 
-            uint exStyle = jGlobalVariable.WinFuc.GetWindowLong(wndHelper.Handle, -20);
+            uint exStyle = jGlobalVariable.WinFuc.GetWindowLong(wndHelper.Handle, (int)jGlobalVariable.ExtendWindowStyles.GWL_EXSTYLE);
             // OR keeps the existing extended bits and adds one more.
-            exStyle |= 0x80;
-            jGlobalVariable.WinFuc.SetWindowLong(wndHelper.Handle, -20, exStyle);
+            exStyle |= (uint)jGlobalVariable.ExtendWindowStyles.WS_EX_TOOLWINDOW;
+            jGlobalVariable.WinFuc.SetWindowLong(wndHelper.Handle, (int)jGlobalVariable.ExtendWindowStyles.GWL_EXSTYLE, exStyle);
         }
 
         private void AlertCheckBox_Checked(object sender, RoutedEventArgs e)

@@ -520,11 +520,10 @@ namespace TELSANIX
         private void ConfigureDialog_Loaded(object sender, RoutedEventArgs e)
         {
             System.Windows.Interop.WindowInteropHelper wndHelper = new System.Windows.Interop.WindowInteropHelper(this);
-            // -20 is GWL_EXSTYLE. The handle only exists once the window has loaded, which is why
-            // this runs in Loaded.
-            uint exStyle = jGlobalVariable.WinFuc.GetWindowLong(wndHelper.Handle, (-20));
-            exStyle |= 0x00000080u; //WS_EX_TOOLWINDOW
-            jGlobalVariable.WinFuc.SetWindowLong(wndHelper.Handle, -20, exStyle);
+            // The handle only exists once the window has loaded, which is why this runs in Loaded.
+            uint exStyle = jGlobalVariable.WinFuc.GetWindowLong(wndHelper.Handle, (int)ExtendWindowStyles.GWL_EXSTYLE);
+            exStyle |= (uint)ExtendWindowStyles.WS_EX_TOOLWINDOW;
+            jGlobalVariable.WinFuc.SetWindowLong(wndHelper.Handle, (int)ExtendWindowStyles.GWL_EXSTYLE, exStyle);
         }
     }
 }

@@ -978,8 +978,8 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                                 _WarnDlg = new WarningMsg(1, this.Left, this.Top);
                             else if (_ConfDlg._bDateTime)
                                 _WarnDlg = new WarningMsg(2, this.Left, this.Top);
-                            initx=(double)this.Left;inity=(double)this.Top;
-                            initx1 = (double)_WarnDlg.Left;inity1=(double)_WarnDlg.Top;                       
+                            initx=this.Left;inity=this.Top;
+                            initx1 = _WarnDlg.Left;inity1=_WarnDlg.Top;                       
                            
                         }
 
@@ -2060,7 +2060,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                         // The native view is sized in device pixels, so the 829×463 logical size
                         // is scaled by the DPI factor M11. At 144 DPI, factor 1.5, it becomes
                         // 1243.5×694.5.
-                        ch = new ControlHost(ReMoteBorder, (double)(829 * dpiFactor), (double)(463 * dpiFactor), "TelsaNixViewerCore");  //pc
+                        ch = new ControlHost(ReMoteBorder, 829 * dpiFactor, 463 * dpiFactor, "TelsaNixViewerCore");  //pc
                         this.ReMoteBorder.Child = ch;
 
                         // Without a start parameter an initial scan for new cameras runs as soon
@@ -2309,11 +2309,11 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                                         _AlertMsgDlg = new AlertMsg(jGlobalVariable.gv.strAlertCamId[nTmp], jGlobalVariable.gv.strAlertCamName[nTmp], jGlobalVariable.gv.strAlertEvtTime[nTmp]);
                                         if (this.WindowState == WindowState.Maximized)
                                         {
-                                            dIniAlerttx = (double)this.Left;
-                                            dIniAlertty = (double)this.Top;
+                                            dIniAlerttx = this.Left;
+                                            dIniAlertty = this.Top;
                                             _AlertMsgDlg.ReWindow(7, 14, true);
-                                            dSubAlerttx = (double)_AlertMsgDlg.Left;
-                                            dSubAlertty = (double)_AlertMsgDlg.Top;
+                                            dSubAlerttx = _AlertMsgDlg.Left;
+                                            dSubAlertty = _AlertMsgDlg.Top;
 
                                         }
                                         else
@@ -2685,8 +2685,8 @@ private void CloseApp()
             if (_IntruDlg == null)
                 return;
                 _IntruDlg.Visibility = Visibility.Visible;
-            initx = (double)this.Left;inity = (double)this.Top;
-            initx1 = (double)_IntruDlg.Left;inity1 = (double)_IntruDlg.Top;
+            initx = this.Left;inity = this.Top;
+            initx1 = _IntruDlg.Left;inity1 = _IntruDlg.Top;
            
         }
         //關閉整個程序
@@ -2898,11 +2898,11 @@ private void CloseApp()
                 this.WindowState = WindowState.Maximized;
                 if (_CamStautsDlg != null)
                 {
-                    dIniStatustx = (double)this.Left;
-                    dIniStatusty = (double)this.Top;
+                    dIniStatustx = this.Left;
+                    dIniStatusty = this.Top;
                     _CamStautsDlg.ReWindow(7, 14, true);
-                    dSubStatustx = (double)_CamStautsDlg.Left;
-                    dSubStatusty = (double)_CamStautsDlg.Top;
+                    dSubStatustx = _CamStautsDlg.Left;
+                    dSubStatusty = _CamStautsDlg.Top;
 
                 }
                 _bDeactivated = true;
@@ -2912,7 +2912,7 @@ private void CloseApp()
                     TelsaNixSetCommandToDLL("SizeEvent:" + LiveScreenPanel.Width + "x" + LiveScreenPanel.Height + "\0", jGlobalVariable.gv.strCamId[jRalbeVio.ntil.nCamListID]);
 
                 if (_AlertMsgDlg != null)
-                    _AlertMsgDlg.ReWindow((double)(LiveScreenPanel.Width-266), -12, false);
+                    _AlertMsgDlg.ReWindow(LiveScreenPanel.Width-266, -12, false);
                 System.Diagnostics.Debugger.Log(0, null, "LiveSCWidth: " + LiveScreenPanel.Width + "LiveSHight: " + LiveScreenPanel.Height);
 
             }
@@ -2921,10 +2921,10 @@ private void CloseApp()
                 OriWindow();
                 if (_CamStautsDlg != null)
                 {
-                    dIniStatustx = (double)this.Left;
-                    dIniStatusty = (double)this.Top;
-                    dSubStatustx = (double)_CamStautsDlg.Left;
-                    dSubStatusty = (double)_CamStautsDlg.Top;
+                    dIniStatustx = this.Left;
+                    dIniStatusty = this.Top;
+                    dSubStatustx = _CamStautsDlg.Left;
+                    dSubStatusty = _CamStautsDlg.Top;
 
                     _CamStautsDlg.ReWindow(dSubStatustx + (this.Left - dIniStatustx), dSubStatusty + (this.Top - dIniStatusty), false);
                 }
@@ -2990,8 +2990,8 @@ private void CloseApp()
             }
             if (_ConfDlg == null)
                 _ConfDlg = new Configure(this);
-            initx = (double)this.Left;inity = (double)this.Top;
-            initx1 = (double)_ConfDlg.Left;inity1 = (double)_ConfDlg.Top;
+            initx = this.Left;inity = this.Top;
+            initx1 = _ConfDlg.Left;inity1 = _ConfDlg.Top;
             if (jGlobalVariable.gv.bLiving && jGlobalVariable.gv.strMainBoardVer != null)
             {                
                 
@@ -3035,8 +3035,8 @@ private void CloseApp()
 
             _InfoDlg.Visibility = Visibility.Visible;
         
-            initx = (double)this.Left;inity = (double)this.Top;
-            initx1 = (double)_InfoDlg.Left;inity1 = (double)_InfoDlg.Top;
+            initx = this.Left;inity = this.Top;
+            initx1 = _InfoDlg.Left;inity1 = _InfoDlg.Top;
 
             if (_ConfDlg != null)
                 _ConfDlg.Visibility = Visibility.Hidden;
@@ -3100,8 +3100,8 @@ private void CloseApp()
             if (_bWifiConnecting)
                 return;
             _CamListDlg.CamXmlReadFuc(Left, Top);
-            initx = (double)this.Left;inity = (double)this.Top;
-            initx1 = (double)_CamListDlg.Left;inity1 = (double)_CamListDlg.Top;
+            initx = this.Left;inity = this.Top;
+            initx1 = _CamListDlg.Left;inity1 = _CamListDlg.Top;
 
             if (_ConfDlg != null)
                 _ConfDlg.Visibility = Visibility.Hidden;
@@ -3115,23 +3115,23 @@ private void CloseApp()
         }
         private void ClickStatus(object sender, RoutedEventArgs e)
         {
-            dIniStatustx = (double)this.Left;
-            dIniStatusty = (double)this.Top;
+            dIniStatustx = this.Left;
+            dIniStatusty = this.Top;
             if (_CamStautsDlg == null)
             {
                 _CamStautsDlg = new CamStatus();
                 if (this.WindowState == WindowState.Maximized)
                 {
-                    dIniStatustx = (double)this.Left;
-                    dIniStatusty = (double)this.Top;
+                    dIniStatustx = this.Left;
+                    dIniStatusty = this.Top;
                     _CamStautsDlg.ReWindow(7, 14, true);
                 }
                 else
                 {
                     _CamStautsDlg.ReWindow(Left, Top, false);                    
                 }
-                dSubStatustx = (double)_CamStautsDlg.Left;
-                dSubStatusty = (double)_CamStautsDlg.Top;
+                dSubStatustx = _CamStautsDlg.Left;
+                dSubStatusty = _CamStautsDlg.Top;
                 this.Window_MouseDown(null, null);
             }
             else
@@ -3826,7 +3826,7 @@ private void CloseApp()
             else
             {
                 // The slider runs 0–99, so 99 gives full volume and 50 gives about 0.505.
-                MediaPlayer.Volume = (double)aSlider.Value / (99);//set from 0.00 to 1.00                
+                MediaPlayer.Volume = aSlider.Value / (99);//set from 0.00 to 1.00                
             }
         }
        
@@ -3887,11 +3887,11 @@ private void CloseApp()
             this.Left = (WA.Width - this.Width) / 2+WA.Left; this.Top = (WA.Height - this.Height) / 2+WA.Top; //窗口剧中显示  
             if (_CamStautsDlg != null)
             {
-                dIniStatustx = (double)this.Left;
-                dIniStatusty = (double)this.Top;
+                dIniStatustx = this.Left;
+                dIniStatusty = this.Top;
                 _CamStautsDlg.ReWindow(this.Left, this.Top, false);
-                dSubStatustx = (double)_CamStautsDlg.Left;
-                dSubStatusty = (double)_CamStautsDlg.Top;
+                dSubStatustx = _CamStautsDlg.Left;
+                dSubStatusty = _CamStautsDlg.Top;
                 _bDeactivated = true;
                 this.Activate();
 
@@ -3931,11 +3931,11 @@ private void CloseApp()
                 
                 if (this.WindowState == WindowState.Maximized)
                 {
-                    dIniStatustx = (double)this.Left;
-                    dIniStatusty = (double)this.Top;
+                    dIniStatustx = this.Left;
+                    dIniStatusty = this.Top;
                     _CamStautsDlg.ReWindow(0, 0, true);
-                    dSubStatustx = (double)_CamStautsDlg.Left;
-                    dSubStatusty = (double)_CamStautsDlg.Top;
+                    dSubStatustx = _CamStautsDlg.Left;
+                    dSubStatusty = _CamStautsDlg.Top;
                     Window_MouseDown(null, null);
                 }
                 else
@@ -3971,7 +3971,7 @@ private void CloseApp()
             // Each visible dialog is moved by the main window's movement since initx/inity were
             // last stored, and those are updated afterward.
             if (_CamStautsDlg != null)             
-                _CamStautsDlg.ReWindow(dSubStatustx + (double)(this.Left - dIniStatustx), dSubStatusty + (double)(this.Top - dIniStatusty), false);
+                _CamStautsDlg.ReWindow(dSubStatustx + (this.Left - dIniStatustx), dSubStatusty + (this.Top - dIniStatusty), false);
             
             if (_AlertMsgDlg != null)            
             {
@@ -3987,9 +3987,9 @@ private void CloseApp()
             {
                 if (_InfoDlg.Visibility == Visibility.Visible)
                 {
-                    _InfoDlg.Top += (double)(this.Top - inity);
-                    _InfoDlg.Left += (double)(this.Left - initx);
-                    inity = (double)this.Top;initx = (double)this.Left;
+                    _InfoDlg.Top += this.Top - inity;
+                    _InfoDlg.Left += this.Left - initx;
+                    inity = this.Top;initx = this.Left;
                     _InfoDlg.Topmost = true;
                     _InfoDlg.Topmost = false;
                 }
@@ -3999,9 +3999,9 @@ private void CloseApp()
             {
                 if (_CamListDlg.Visibility == Visibility.Visible)
                 {
-                    _CamListDlg.Top += (double)(this.Top - inity);
-                    _CamListDlg.Left += (double)(this.Left - initx);
-                    inity = (double)this.Top;initx = (double)this.Left;
+                    _CamListDlg.Top += this.Top - inity;
+                    _CamListDlg.Left += this.Left - initx;
+                    inity = this.Top;initx = this.Left;
                     _CamListDlg.Topmost = true;
                     _CamListDlg.Topmost = false;
                 }
@@ -4019,9 +4019,9 @@ private void CloseApp()
                     else
                         if (_CamListDlg._CamAddDlg.Visibility == Visibility.Visible)
                         {
-                            _CamListDlg._CamAddDlg.Top += (double)(this.Top - inity);
-                            _CamListDlg._CamAddDlg.Left += (double)(this.Left - initx);
-                            inity = (double)this.Top;initx = (double)this.Left;
+                            _CamListDlg._CamAddDlg.Top += this.Top - inity;
+                            _CamListDlg._CamAddDlg.Left += this.Left - initx;
+                            inity = this.Top;initx = this.Left;
                         }
 
                 }
@@ -4031,34 +4031,34 @@ private void CloseApp()
             {
                 if (_ConfDlg.Visibility == Visibility.Visible)
                 {
-                    _ConfDlg.Top += (double)(this.Top - inity);
-                    _ConfDlg.Left += (double)(this.Left - initx);
-                    inity = (double)this.Top;initx = (double)this.Left;
+                    _ConfDlg.Top += this.Top - inity;
+                    _ConfDlg.Left += this.Left - initx;
+                    inity = this.Top;initx = this.Left;
                     _ConfDlg.Topmost = true;
                     _ConfDlg.Topmost = false;
                 }
                 else if (jScheVariable.sche.nGetAllStatus != null)
                 {
                     _ConfDlg.ScheduleLayoutOnPaint(this.Left-initx,this.Top-inity);
-                    inity = (double)this.Top;initx = (double)this.Left;
+                    inity = this.Top;initx = this.Left;
                 }
             }
             if (_WarnDlg != null)
             {
                 if (_WarnDlg.Visibility == Visibility.Visible)
                 {
-                    _WarnDlg.Top += (double)(this.Top - inity);
-                    _WarnDlg.Left += (double)(this.Left - initx);
-                    inity = (double)this.Top; initx = (double)this.Left;
+                    _WarnDlg.Top += this.Top - inity;
+                    _WarnDlg.Left += this.Left - initx;
+                    inity = this.Top; initx = this.Left;
                 }
             }
             if ((_IntruDlg) != null)
             {
                 if (_IntruDlg.Visibility == Visibility.Visible)             
                 {
-                    _IntruDlg.Top +=(double)(this.Top - inity);
-                    _IntruDlg.Left +=(double)(this.Left - initx);
-                    inity = (double)this.Top; initx = (double)this.Left;
+                    _IntruDlg.Top += this.Top - inity;
+                    _IntruDlg.Left += this.Left - initx;
+                    inity = this.Top; initx = this.Left;
                 }
             }
             
@@ -4066,9 +4066,9 @@ private void CloseApp()
             {
                 if (_WifiListDlg.Visibility == Visibility.Visible)
                 {
-                    _WifiListDlg.Top += (double)(this.Top - inity);
-                    _WifiListDlg.Left += (double)(this.Left - initx);
-                    inity = (double)this.Top; initx = (double)this.Left;
+                    _WifiListDlg.Top += this.Top - inity;
+                    _WifiListDlg.Left += this.Left - initx;
+                    inity = this.Top; initx = this.Left;
                 }
             }
         }

@@ -255,7 +255,7 @@ namespace TELSANIX
                 // close.
                 sock.Close();
                 sock = null;
-                System.Diagnostics.Debugger.Log(0, (String)null, "@@@@@@ WebApCli(10.10.10.254:80) fail sock close! \n");
+                System.Diagnostics.Debugger.Log(0, null, "@@@@@@ WebApCli(10.10.10.254:80) fail sock close! \n");
             }
             
             mutApCli.ReleaseMutex();

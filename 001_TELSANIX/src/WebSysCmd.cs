@@ -32,7 +32,7 @@ namespace TELSANIX
                     System.Diagnostics.Debugger.Log(0, null, strRsp);
                     // Re-arms the read after every non-empty chunk, once it is decoded. Reading
                     // stops only when the device returns zero bytes.
-                    client.BeginReceive(state.buffer, 0, 1500, 0, new AsyncCallback(ReceiveCallback), state); 
+                    client.BeginReceive(state.buffer, 0, TcpStateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), state); 
                 }
                 else
                 {
@@ -56,7 +56,7 @@ namespace TELSANIX
                 TcpStateObject state = new TcpStateObject();
                 state.s = client;
                 // Begin receiving the data from the remote device.
-                client.BeginReceive(state.buffer, 0, 1500, 0, new AsyncCallback(ReceiveCallback), state);
+                client.BeginReceive(state.buffer, 0, TcpStateObject.BufferSize, 0, new AsyncCallback(ReceiveCallback), state);
                 
             }
             catch (Exception e)

@@ -981,7 +981,7 @@ namespace TELSANIX
                 
 					// SelectedIndex indexes the shared arrays because rows were added in the same
 					// order as the array slots.
-					_strSsid = (string)jGlobalVariable.gv.strSsid[WifiListView.SelectedIndex];
+					_strSsid = jGlobalVariable.gv.strSsid[WifiListView.SelectedIndex];
 					Console.WriteLine("Ssid: " + _strSsid + ", SelectedIdx: " + WifiListView.SelectedIndex, "Tag");
                     
                         if (jGlobalVariable.UserDefineFuc.CheckProfileList(this._GUID, _strSsid) == false)
@@ -1018,7 +1018,7 @@ namespace TELSANIX
 		{
 			if (RouterListView.SelectedIndex >= 0)
 			{
-				_strSsid = (string)jGlobalVariable.gv.strSsid[RouterListView.SelectedIndex];
+				_strSsid = jGlobalVariable.gv.strSsid[RouterListView.SelectedIndex];
 				// _AuthDlg is created by ScanRouterWifiSSID, and nWifiChannel is filled by
 				// GetRouterChannelValue after the router list is built.
 				_AuthDlg.RouterAuthentication(_strSsid, jGlobalVariable.gv.strCipherALG[RouterListView.SelectedIndex], jGlobalVariable.gv.strAuthALG[RouterListView.SelectedIndex], jGlobalVariable.gv.nWifiChannel[RouterListView.SelectedIndex]);
