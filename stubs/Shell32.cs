@@ -1,5 +1,5 @@
 // Stand-in for the Windows shell's Shell32 COM library, which can't be had here. Only the members
-// WifiList.WINXP_NET_APATER calls. Its folders hold no items, so no verb is ever run. On Windows
+// WifiList.WINXP_NET_ADAPTER calls. Its folders hold no items, so no verb is ever run. On Windows
 // the COM reference to Shell32 replaces this file.
 using System.Collections.Generic;
 

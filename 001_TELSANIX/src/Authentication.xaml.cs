@@ -131,7 +131,7 @@ namespace TELSANIX
                 p.Start();
             }
         }
-        private static void CallNetshAddProfie()
+        private static void CallNetshAddProfile()
         {
             using (Process p = new Process())
             {
@@ -308,7 +308,7 @@ namespace TELSANIX
 
                 File.WriteAllText(jGlobalVariable.gv.strAppData + "\\wifi_Profile.xml", strXml);
 
-                CallNetshAddProfie();
+                CallNetshAddProfile();
                 Thread.Sleep(20);
                 CallNetshConnect(strSsid);
             }

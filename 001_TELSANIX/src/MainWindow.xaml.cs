@@ -37,7 +37,7 @@ namespace TELSANIX
         static Info _InfoDlg = null;
         static Configure _ConfDlg = null;
         static CameraList _CamListDlg = null;   
-        static CamStatus _CamStautsDlg = null;
+        static CamStatus _CamStatusDlg = null;
         static WifiList _WifiListDlg = null;
         static WarningMsg _WarnDlg = null;     
         static AlertMsg _AlertMsgDlg = null;
@@ -89,8 +89,8 @@ namespace TELSANIX
         /// </summary>
         int _nMediaSpeedRatio = 1;
         int _nClipStartTime = 0;
-        byte _ucvsmcur = 0;
-        int _nvstmp = 0;
+        byte _ucVSliderSkipCur = 0;
+        int _nVSliderOld = 0;
         /// <summary>
         /// Counts 500 ms ticks since the last skip or speed message; starting at 6 keeps the
         /// message hidden.
@@ -115,7 +115,7 @@ namespace TELSANIX
         bool _bWifiAdapter = false;
         bool _bDeactivated = false;
         bool _bStartRemoteLiveview = false;
-        bool _bWifiAdatpterMustCheck = false;
+        bool _bWifiAdapterMustCheck = false;
         byte _ucTcpCloseCur = 0;
         MsgCALLBACK cbFun = null;
         double dSubStatustx = 0, dSubStatusty = 0, dIniStatustx = 0, dIniStatusty = 0;
@@ -216,14 +216,14 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
 
         private void CamStatusOnPaint() 
         {
-            if (_CamStautsDlg != null)
+            if (_CamStatusDlg != null)
             {             
 
                 _bDeactivated = false;
                 // Setting Topmost and clearing it again brings the window in front without leaving
                 // it always on top.
-                _CamStautsDlg.Topmost = true;
-                _CamStautsDlg.Topmost = false;
+                _CamStatusDlg.Topmost = true;
+                _CamStatusDlg.Topmost = false;
              }        
         }
 
@@ -884,8 +884,8 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                             {
                                      TelsaNixSetCommandToDLL("TalnonoCMD_SetFORMAT_STORAGE:\0", jGlobalVariable.gv.strCamId[jRalbeVio.ntil.nCamListID]);
                                 // Formatting the storage sets the status thread counter to 52.
-                                if(_CamStautsDlg!=null)
-                                    _CamStautsDlg._nStatusThreadTimeCur = 52;
+                                if(_CamStatusDlg!=null)
+                                    _CamStatusDlg._nStatusThreadTimeCur = 52;
                                 _ConfDlg._MainDlg = null;
                             }
                             else if (_WarnDlg._bNoClick)
@@ -1253,9 +1253,9 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                     File.CreateText(strDirName).Close();
                 File.WriteAllText(strDirName, strRes);
             }
-            else if (jGlobalVariable.gv.bLiving && _bWifiAdatpterMustCheck && jGlobalVariable.gv.strMainBoardVer != null && _nNetThread == null)
+            else if (jGlobalVariable.gv.bLiving && _bWifiAdapterMustCheck && jGlobalVariable.gv.strMainBoardVer != null && _nNetThread == null)
             {
-                _bWifiAdatpterMustCheck = false;
+                _bWifiAdapterMustCheck = false;
                 if (!bByPassAPCli)
                 {
                     _nNetThread = new Thread(ThreadNetProc);
@@ -1286,11 +1286,11 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
             Scan500MsWifiListDlg();
             Scan500MsConfDlg();
 
-            if (_CamStautsDlg != null)
+            if (_CamStatusDlg != null)
             {               
-                if (_CamStautsDlg.bEscKeyUp)
+                if (_CamStatusDlg.bEscKeyUp)
                 {
-                    _CamStautsDlg.bEscKeyUp = false;
+                    _CamStatusDlg.bEscKeyUp = false;
                     OriWindow();
                 }
                 else if (jGlobalVariable.gv.bAltF4)
@@ -1355,11 +1355,11 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
             {
                 // After a user seek the tick skips two slider updates, about one second, so the
                 // position reported before the seek lands does not pull the slider back.
-                _ucvsmcur++;
-                if (_ucvsmcur > 1)
+                _ucVSliderSkipCur++;
+                if (_ucVSliderSkipCur > 1)
                 {
                     _bVSliderClick = false;
-                    _ucvsmcur = 0;
+                    _ucVSliderSkipCur = 0;
                 }
 
             }
@@ -1522,12 +1522,12 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
             // The last 18 characters are dropped to get the folder. Those are a 14-digit timestamp
             // plus ".jpg" or ".avi". Backslashes, spaces and colons are then stripped so the
             // result can be compared with a normalised Explorer location URL.
-            string totalCommanderPath = Regex.Replace(strPath.Substring(0, nLen - 18), @"[\\ :]", "").ToLower();
+            string folderPath = Regex.Replace(strPath.Substring(0, nLen - 18), @"[\\ :]", "").ToLower();
             foreach (InternetExplorer window in shellWindows)
             {
                 windowFullName = Path.GetFileNameWithoutExtension(window.FullName).ToLower();
                 locationUrl = Regex.Replace(window.LocationURL, @"%20|[\\ /:]", "").ToLower();
-                if (windowFullName.Equals("explorer") && locationUrl.Contains(totalCommanderPath))
+                if (windowFullName.Equals("explorer") && locationUrl.Contains(folderPath))
                 {
                     window.Quit();
                     break;
@@ -1704,7 +1704,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                                 // deleted once the frame has been extracted.
                                 System.IO.File.Copy(this._strBrwThisFileName, Path.Combine(jGlobalVariable.gv.strAppData, this._strBrwThisFileName.Substring(this._strBrwThisFileName.Length - 18, 18)), true);                    
                                 var strPicFile =string.Format(jGlobalVariable.gv.strAppData + @"\{0}.jpg", dtTmp1.ToString("yyyyMMddHHmmss"));
-                                String  Str2Folder=string.Format(jGlobalVariable.ConfStruct.strSnapSavePath+@"\{0}.jpg", dtTmp1.ToString("yyyyMMddHHmmss"));
+                                String  strSnapFile=string.Format(jGlobalVariable.ConfStruct.strSnapSavePath+@"\{0}.jpg", dtTmp1.ToString("yyyyMMddHHmmss"));
                             
                                 Proc.StartInfo.Arguments = string.Format("-ss {0} -i \"{1}\" -f image2 -vframes 1 \"{2}\"", tsTmp.ToString(), Path.Combine(jGlobalVariable.gv.strAppData, this._strBrwThisFileName.Substring(this._strBrwThisFileName.Length - 18, 18)), strPicFile);
                             
@@ -1717,15 +1717,15 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                           
                                 // If a picture with the same timestamp already exists in the
                                 // snapshot folder, it is kept and the new frame is deleted.
-                                if(!System.IO.File.Exists(Str2Folder))
-                                    System.IO.File.Move(strPicFile, Str2Folder);                                
+                                if(!System.IO.File.Exists(strSnapFile))
+                                    System.IO.File.Move(strPicFile, strSnapFile);                                
                                 else
                                     System.IO.File.Delete(strPicFile);
                             
                             
                                 System.IO.File.Delete(Path.Combine(jGlobalVariable.gv.strAppData, this._strBrwThisFileName.Substring(this._strBrwThisFileName.Length - 18, 18)));
                             
-                                Popup_Explorer_Folder(Str2Folder);
+                                Popup_Explorer_Folder(strSnapFile);
                             }
                             else
                                 nSnapTime = 0;
@@ -1946,18 +1946,18 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                     {
                         jRalbeVio.ntil.ucGetAllCur = 0;
                         TelsaNixSetCommandToDLL("TalnonoCMD_GetALL_PARAM:\0", jGlobalVariable.gv.strCamId[jRalbeVio.ntil.nCamListID]);                       
-                        if (_CamStautsDlg != null)
-                            _CamStautsDlg.bGetAll = false;
+                        if (_CamStatusDlg != null)
+                            _CamStatusDlg.bGetAll = false;
                          
                     }
-                    else if (_CamStautsDlg != null)
+                    else if (_CamStatusDlg != null)
                     {
-                        if (_CamStautsDlg.bGetAll)
+                        if (_CamStatusDlg.bGetAll)
                         {
                             TelsaNixSetCommandToDLL("TalnonoCMD_GetALL_PARAM:\0", jGlobalVariable.gv.strCamId[jRalbeVio.ntil.nCamListID]);
                             jRalbeVio.ntil.ucGetAllCur = 0;
                         }
-                        _CamStautsDlg.bGetAll = false;
+                        _CamStatusDlg.bGetAll = false;
                     }
                 }
             }            
@@ -2327,7 +2327,7 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                                 // Apart from network type 2, live view also starts the Wi-Fi
                                 // adapter check. The 500 ms tick then launches ThreadNetProc.
                                 if(jGlobalVariable.gv.nNetworkType!=2)
-                                   _bWifiAdatpterMustCheck=true;
+                                   _bWifiAdapterMustCheck=true;
                             }                            
 
                             jRalbeVio.ntil.strCamLabel = string.Format("{0}  {1}", _strCamIDLab, jRalbeVio.ntil.strCamName);
@@ -2580,10 +2580,10 @@ private void CloseApp()
                 _ConfDlg.Close();
                 _ConfDlg = null;
             }
-            if (_CamStautsDlg != null)
+            if (_CamStatusDlg != null)
             {
-                _CamStautsDlg.Close();
-                _CamStautsDlg = null;
+                _CamStatusDlg.Close();
+                _CamStatusDlg = null;
             }
             if (_WifiListDlg != null)
             {
@@ -2813,8 +2813,8 @@ private void CloseApp()
                 _AlertMsgDlg.Visibility = Visibility.Hidden;
             }
 
-            if (_CamStautsDlg != null)
-                _CamStautsDlg.Visibility=Visibility.Hidden;
+            if (_CamStatusDlg != null)
+                _CamStatusDlg.Visibility=Visibility.Hidden;
             if(_IntruDlg!=null)
                 _IntruDlg.Visibility=Visibility.Hidden;
 
@@ -2896,13 +2896,13 @@ private void CloseApp()
 
                 this.WindowStyle = WindowStyle.None;
                 this.WindowState = WindowState.Maximized;
-                if (_CamStautsDlg != null)
+                if (_CamStatusDlg != null)
                 {
                     dIniStatustx = this.Left;
                     dIniStatusty = this.Top;
-                    _CamStautsDlg.ReWindow(7, 14, true);
-                    dSubStatustx = _CamStautsDlg.Left;
-                    dSubStatusty = _CamStautsDlg.Top;
+                    _CamStatusDlg.ReWindow(7, 14, true);
+                    dSubStatustx = _CamStatusDlg.Left;
+                    dSubStatusty = _CamStatusDlg.Top;
 
                 }
                 _bDeactivated = true;
@@ -2919,14 +2919,14 @@ private void CloseApp()
             else
             {
                 OriWindow();
-                if (_CamStautsDlg != null)
+                if (_CamStatusDlg != null)
                 {
                     dIniStatustx = this.Left;
                     dIniStatusty = this.Top;
-                    dSubStatustx = _CamStautsDlg.Left;
-                    dSubStatusty = _CamStautsDlg.Top;
+                    dSubStatustx = _CamStatusDlg.Left;
+                    dSubStatusty = _CamStatusDlg.Top;
 
-                    _CamStautsDlg.ReWindow(dSubStatustx + (this.Left - dIniStatustx), dSubStatusty + (this.Top - dIniStatusty), false);
+                    _CamStatusDlg.ReWindow(dSubStatustx + (this.Left - dIniStatustx), dSubStatusty + (this.Top - dIniStatusty), false);
                 }
                 if (_AlertMsgDlg != null)
                     _AlertMsgDlg.ReWindow(this.Left+550, this.Top + 12, false);
@@ -3117,27 +3117,27 @@ private void CloseApp()
         {
             dIniStatustx = this.Left;
             dIniStatusty = this.Top;
-            if (_CamStautsDlg == null)
+            if (_CamStatusDlg == null)
             {
-                _CamStautsDlg = new CamStatus();
+                _CamStatusDlg = new CamStatus();
                 if (this.WindowState == WindowState.Maximized)
                 {
                     dIniStatustx = this.Left;
                     dIniStatusty = this.Top;
-                    _CamStautsDlg.ReWindow(7, 14, true);
+                    _CamStatusDlg.ReWindow(7, 14, true);
                 }
                 else
                 {
-                    _CamStautsDlg.ReWindow(Left, Top, false);                    
+                    _CamStatusDlg.ReWindow(Left, Top, false);                    
                 }
-                dSubStatustx = _CamStautsDlg.Left;
-                dSubStatusty = _CamStautsDlg.Top;
+                dSubStatustx = _CamStatusDlg.Left;
+                dSubStatusty = _CamStatusDlg.Top;
                 this.Window_MouseDown(null, null);
             }
             else
             {
-                _CamStautsDlg.Close();
-                _CamStautsDlg = null;
+                _CamStatusDlg.Close();
+                _CamStatusDlg = null;
             }
         }
 
@@ -3359,10 +3359,10 @@ private void CloseApp()
                 MediaPlayer.Play();
                 _nPlayingIdx++;
 
-                char[] cCurTramMark = new char[] { '\\' };
-                string[] TramMarkNumberNow = _strBrwThisFileName.Split(cCurTramMark, StringSplitOptions.RemoveEmptyEntries);
+                char[] cPathSeparator = new char[] { '\\' };
+                string[] strPathParts = _strBrwThisFileName.Split(cPathSeparator, StringSplitOptions.RemoveEmptyEntries);
 
-                dvrLab.Content = TramMarkNumberNow[TramMarkNumberNow.Length - 1];
+                dvrLab.Content = strPathParts[strPathParts.Length - 1];
             }
         }
 
@@ -3611,10 +3611,10 @@ private void CloseApp()
                     _WifiListDlg = null;
                 }
 
-                if (_CamStautsDlg != null)
+                if (_CamStatusDlg != null)
                 {
-                    _CamStautsDlg.Close();
-                    _CamStautsDlg = null;
+                    _CamStatusDlg.Close();
+                    _CamStatusDlg = null;
                 }
                 if (_InfoDlg != null)
                 {
@@ -3793,7 +3793,7 @@ private void CloseApp()
             // Playback itself moves the slider, because the 500 ms tick writes the position into
             // it. Only a jump larger than the distance normal playback covers at the current speed
             // counts as a user seek: more than 2 s at 1x, up to more than 5 s at 4x.
-            int nDiff = Math.Abs(((int)vSlider.Value) - _nvstmp);
+            int nDiff = Math.Abs(((int)vSlider.Value) - _nVSliderOld);
             if ((MediaPlayer.SpeedRatio == 1 && nDiff > 2)
                 || (MediaPlayer.SpeedRatio == 2 && nDiff > 3)
                 || (MediaPlayer.SpeedRatio == 3 && nDiff > 4)
@@ -3803,7 +3803,7 @@ private void CloseApp()
                 MediaPlayer.Position = new TimeSpan(0, 0, 0, (int)vSlider.Value);
             }
 
-            _nvstmp = (int)vSlider.Value;
+            _nVSliderOld = (int)vSlider.Value;
         }
         private void ASliderChange(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
@@ -3885,13 +3885,13 @@ private void CloseApp()
             // The window is centred in the work area. A 1920×1040 area at 0,0 gives Left 510 and
             // Top 240.
             this.Left = (WA.Width - this.Width) / 2+WA.Left; this.Top = (WA.Height - this.Height) / 2+WA.Top; //窗口剧中显示  
-            if (_CamStautsDlg != null)
+            if (_CamStatusDlg != null)
             {
                 dIniStatustx = this.Left;
                 dIniStatusty = this.Top;
-                _CamStautsDlg.ReWindow(this.Left, this.Top, false);
-                dSubStatustx = _CamStautsDlg.Left;
-                dSubStatusty = _CamStautsDlg.Top;
+                _CamStatusDlg.ReWindow(this.Left, this.Top, false);
+                dSubStatustx = _CamStatusDlg.Left;
+                dSubStatusty = _CamStatusDlg.Top;
                 _bDeactivated = true;
                 this.Activate();
 
@@ -3913,8 +3913,8 @@ private void CloseApp()
             if (jGlobalVariable.gv.bDlgExit)
                 return;
 
-            if (_CamStautsDlg != null)
-                _CamStautsDlg.Visibility = Visibility.Visible;
+            if (_CamStatusDlg != null)
+                _CamStatusDlg.Visibility = Visibility.Visible;
             if (_AlertMsgDlg != null)
                 _AlertMsgDlg.Visibility = Visibility.Visible;
 
@@ -3926,20 +3926,20 @@ private void CloseApp()
 
             if (jGlobalVariable.gv.bDlgExit)
                 return;
-            if (_CamStautsDlg != null)
+            if (_CamStatusDlg != null)
             {
                 
                 if (this.WindowState == WindowState.Maximized)
                 {
                     dIniStatustx = this.Left;
                     dIniStatusty = this.Top;
-                    _CamStautsDlg.ReWindow(0, 0, true);
-                    dSubStatustx = _CamStautsDlg.Left;
-                    dSubStatusty = _CamStautsDlg.Top;
+                    _CamStatusDlg.ReWindow(0, 0, true);
+                    dSubStatustx = _CamStatusDlg.Left;
+                    dSubStatusty = _CamStatusDlg.Top;
                     Window_MouseDown(null, null);
                 }
                 else
-                    _CamStautsDlg.Visibility = Visibility.Visible;
+                    _CamStatusDlg.Visibility = Visibility.Visible;
 
             }
 
@@ -3948,8 +3948,8 @@ private void CloseApp()
 
         private void Window_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            if (_CamStautsDlg != null)
-                _CamStautsDlg.Visibility = Visibility.Hidden;
+            if (_CamStatusDlg != null)
+                _CamStatusDlg.Visibility = Visibility.Hidden;
             if (_AlertMsgDlg != null)
                 _AlertMsgDlg.Visibility = Visibility.Hidden;
             // DragMove returns only when the button is released. The floating dialogs stay hidden
@@ -3970,8 +3970,8 @@ private void CloseApp()
                 return; 
             // Each visible dialog is moved by the main window's movement since initx/inity were
             // last stored, and those are updated afterward.
-            if (_CamStautsDlg != null)             
-                _CamStautsDlg.ReWindow(dSubStatustx + (this.Left - dIniStatustx), dSubStatusty + (this.Top - dIniStatusty), false);
+            if (_CamStatusDlg != null)             
+                _CamStatusDlg.ReWindow(dSubStatustx + (this.Left - dIniStatustx), dSubStatusty + (this.Top - dIniStatusty), false);
             
             if (_AlertMsgDlg != null)            
             {
@@ -4076,9 +4076,9 @@ private void CloseApp()
         {
             if (jGlobalVariable.gv.bDlgExit)
                 return; 
-            if (_CamStautsDlg != null)
+            if (_CamStatusDlg != null)
             {
-                 if (_CamStautsDlg.Visibility == Visibility.Visible && _InfoDlg != null && _CamListDlg != null)
+                 if (_CamStatusDlg.Visibility == Visibility.Visible && _InfoDlg != null && _CamListDlg != null)
                          if ((_InfoDlg.Visibility == Visibility.Hidden && _CamListDlg.Visibility == Visibility.Hidden) || _bDeactivated)
                                 CamStatusOnPaint();
             }

@@ -642,7 +642,7 @@ namespace TELSANIX
 			{
 				string strResult = null;
 				string strLine = null;
-				bool StarStrip = false;
+				bool bRouteTable = false;
 				bool isChange = false;
 				int count = 0;
 				string[] strDstinfo = new string[4];
@@ -670,9 +670,9 @@ namespace TELSANIX
 						{
 							if (strLine.Contains("IPv4") || strLine.Contains("Network Destination"))
 							{
-								StarStrip = true;
+								bRouteTable = true;
 							}
-							else if (StarStrip)
+							else if (bRouteTable)
 							{
 								if (strLine.Contains("10.10.10.254") || count == 4)
 								{
@@ -1073,7 +1073,7 @@ namespace TELSANIX
 		/// Verbs are matched by display name in Traditional Chinese or English only. Names are
 		/// matched with Contains, so "Wi-Fi" also acts on "Wi-Fi 2".
 		/// </summary>
-		public void WINXP_NET_APATER(string strName, bool flag)
+		public void WINXP_NET_ADAPTER(string strName, bool flag)
 		{
 			Shell32.IShellDispatch4 iShchDisp = (Shell32.IShellDispatch4)new Shell32.Shell();
 			Shell32.Folder folder = iShchDisp.NameSpace(49);
