@@ -10,7 +10,7 @@ namespace TELSANIX
 {
     /// <summary>
     /// Accepts clients on one named pipe in an endless loop. Only the newest client is kept in
-    /// clientse. In mode 0 a reader thread parses its text messages into jGlobalVariable.gv and the
+    /// currentClient. In mode 0 a reader thread parses its text messages into jGlobalVariable.gv and the
     /// main window's status label.
     /// </summary>
     public class NamedPipeServer
@@ -63,7 +63,7 @@ namespace TELSANIX
             SafeFileHandle hNamedPipe
             );
 
-        public Client clientse = null;
+        public Client currentClient = null;
 
         private Thread _ReadThread = null;
         private Thread _ListenThread = null;
@@ -115,22 +115,22 @@ namespace TELSANIX
                     return;
                 }
 
-                // A new client replaces the previous one in clientse. SendMessage callers work
+                // A new client replaces the previous one in currentClient. SendMessage callers work
                 // through this field; each reader keeps its own client. In other modes the previous
                 // client, which no reader closes, is closed here.
-                if (ClientType != 0 && clientse != null)
-                    clientse.stream.Close();
-                clientse = new Client();
+                if (ClientType != 0 && currentClient != null)
+                    currentClient.stream.Close();
+                currentClient = new Client();
 
-                clientse.handle = clientHandle;
-                clientse.stream = new FileStream(clientse.handle, FileAccess.ReadWrite, BUFFER_SIZE, true);
+                currentClient.handle = clientHandle;
+                currentClient.stream = new FileStream(currentClient.handle, FileAccess.ReadWrite, BUFFER_SIZE, true);
 
                 // In other modes connections are accepted only so that SendMessage can write to
                 // them.
                 if (ClientType == 0)
                 {
                     _ReadThread = new Thread(new ParameterizedThreadStart(Read));
-                    _ReadThread.Start(clientse);
+                    _ReadThread.Start(currentClient);
                 }
 
             }
@@ -381,7 +381,7 @@ namespace TELSANIX
                     if (tempstr.IndexOf("NtilGetWifiInfo", StringComparison.OrdinalIgnoreCase) == 0)
                     {
                         // This break leaves the whole read loop, which then closes the client
-                        // stream and clears clientse.
+                        // stream and clears currentClient.
                         if (_strApCliSsid == null)
                         {
                             break;
@@ -423,10 +423,10 @@ namespace TELSANIX
                 }
             }
             // Runs when the client closes the pipe, a read throws, or the break above is hit.
-            // clientse is cleared only while it still holds this client.
+            // currentClient is cleared only while it still holds this client.
             client.stream.Close();
             client.handle.Close();
-            Interlocked.CompareExchange(ref clientse, null, client);
+            Interlocked.CompareExchange(ref currentClient, null, client);
         }
 
         /// <summary>

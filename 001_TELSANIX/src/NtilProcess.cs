@@ -61,7 +61,7 @@ namespace TELSANIX
                             + strD.Substring(8, 2) + ":" + strD.Substring(10, 2) + ":" + strD.Substring(12, 2);
             try
             {
-                DateTime dt = DateTime.Parse(strDate);
+                DateTime.Parse(strDate);
                 return true;
             }
             catch (Exception ex)

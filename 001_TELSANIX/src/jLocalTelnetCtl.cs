@@ -373,14 +373,12 @@ namespace TELSANIX
             for (int i = 0; i < cQueryString.Length; i++)
             {
                 // 將string轉為byte array。   
-                int iTemp = (int)cQueryString[i];
-                bTokenSeq[i] = (byte)iTemp;
+                bTokenSeq[i] = (byte)cQueryString[i];
             }
 
             // 再透過Encodeing#.getString方法進行再轉換為GB2312   
             System.Text.Encoding gb = System.Text.Encoding.GetEncoding("GB2312");
-            string outString2 = gb.GetString(bTokenSeq);
-            return outString2;
+            return gb.GetString(bTokenSeq);
         }
         
         //telnet connect, async with timeout and no freeze
