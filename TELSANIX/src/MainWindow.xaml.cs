@@ -46,7 +46,7 @@ namespace TELSANIX
         static Telnet _Telnet = null;
         static Thread _hMainThread = null;
         static Thread _hWebThread = null;
-        static Thread _nNetThread = null;    
+        static Thread _hNetThread = null;    
         static DispatcherTimer Clock100MS = null;
         static DispatcherTimer Clock500MS = null;   
         TimeSpan _duration;
@@ -1253,22 +1253,22 @@ Debugger.Log(0, null, "[ ### MainWindow #08# ]\n");
                     File.CreateText(strDirName).Close();
                 File.WriteAllText(strDirName, strRes);
             }
-            else if (jGlobalVariable.gv.bLiving && _bWifiAdapterMustCheck && jGlobalVariable.gv.strMainBoardVer != null && _nNetThread == null)
+            else if (jGlobalVariable.gv.bLiving && _bWifiAdapterMustCheck && jGlobalVariable.gv.strMainBoardVer != null && _hNetThread == null)
             {
                 _bWifiAdapterMustCheck = false;
                 if (!bByPassAPCli)
                 {
-                    _nNetThread = new Thread(ThreadNetProc);
-                    _nNetThread.Start();
+                    _hNetThread = new Thread(ThreadNetProc);
+                    _hNetThread.Start();
                 }
                         
             }
             else if (_Ntil._bTelnetClosed)
             {
-                  if(_nNetThread!=null)
+                  if(_hNetThread!=null)
                     {
-                        _nNetThread.Abort();
-                        _nNetThread = null;                      
+                        _hNetThread.Abort();
+                        _hNetThread = null;                      
                     }
                     if (_Telnet != null)
                     {
@@ -2634,10 +2634,10 @@ private void CloseApp()
             }
                      
 
-            if (_nNetThread != null)
+            if (_hNetThread != null)
             {
-                _nNetThread.Abort();
-                _nNetThread = null;
+                _hNetThread.Abort();
+                _hNetThread = null;
             }
 
             if (_Telnet != null)
@@ -3487,10 +3487,10 @@ private void CloseApp()
             _nPanicTimeCur = 0;
             // The Telnet thread and session are ended first so they do not act on a camera being
             // suspended.
-            if (_nNetThread != null)
+            if (_hNetThread != null)
             {
-                _nNetThread.Abort();
-                _nNetThread = null;
+                _hNetThread.Abort();
+                _hNetThread = null;
             }
 
             if (_Telnet != null)
